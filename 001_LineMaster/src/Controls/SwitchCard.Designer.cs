@@ -1,0 +1,132 @@
+namespace LineMaster.Controls
+{
+    partial class SwitchCard
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.vLine = new System.Windows.Forms.Panel();
+            this.vTop = new System.Windows.Forms.Panel();
+            this.vTitle = new System.Windows.Forms.Label();
+            this.vDetail = new System.Windows.Forms.FlowLayoutPanel();
+            this.vNo = new System.Windows.Forms.Label();
+            this.vSave = new System.Windows.Forms.Button();
+            this.vTop.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // vLine
+            // 
+            this.vLine.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            this.vLine.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vLine.Location = new System.Drawing.Point(0, 50);
+            this.vLine.Name = "vLine";
+            this.vLine.Size = new System.Drawing.Size(400, 1);
+            this.vLine.TabIndex = 1;
+            // 
+            // vTop
+            // 
+            this.vTop.Controls.Add(this.vSave);
+            this.vTop.Controls.Add(this.vTitle);
+            this.vTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vTop.Location = new System.Drawing.Point(0, 0);
+            this.vTop.Name = "vTop";
+            this.vTop.Size = new System.Drawing.Size(400, 50);
+            this.vTop.TabIndex = 0;
+            // 
+            // vTitle
+            // 
+            this.vTitle.AutoSize = true;
+            this.vTitle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vTitle.ForeColor = System.Drawing.Color.DodgerBlue;
+            this.vTitle.Location = new System.Drawing.Point(14, 12);
+            this.vTitle.Name = "vTitle";
+            this.vTitle.Size = new System.Drawing.Size(92, 27);
+            this.vTitle.TabIndex = 0;
+            this.vTitle.Text = "分路切换";
+            // 
+            // vDetail
+            // 
+            this.vDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vDetail.Location = new System.Drawing.Point(0, 51);
+            this.vDetail.Name = "vDetail";
+            this.vDetail.Size = new System.Drawing.Size(400, 249);
+            this.vDetail.TabIndex = 143;
+            // 
+            // vNo
+            // 
+            this.vNo.AutoSize = true;
+            this.vNo.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vNo.ForeColor = System.Drawing.Color.Black;
+            this.vNo.Location = new System.Drawing.Point(154, 155);
+            this.vNo.Name = "vNo";
+            this.vNo.Size = new System.Drawing.Size(92, 27);
+            this.vNo.TabIndex = 146;
+            this.vNo.Text = "暂无记录";
+            // 
+            // vSave
+            // 
+            this.vSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.vSave.BackColor = System.Drawing.Color.DodgerBlue;
+            this.vSave.FlatAppearance.BorderSize = 0;
+            this.vSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.vSave.Font = new System.Drawing.Font("微软雅黑", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vSave.ForeColor = System.Drawing.Color.White;
+            this.vSave.Location = new System.Drawing.Point(305, 7);
+            this.vSave.Name = "vSave";
+            this.vSave.Size = new System.Drawing.Size(80, 36);
+            this.vSave.TabIndex = 124;
+            this.vSave.Text = "保存";
+            this.vSave.UseVisualStyleBackColor = false;
+            this.vSave.Click += new System.EventHandler(this.vSave_Click);
+            // 
+            // SwitchCard
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.White;
+            this.Controls.Add(this.vNo);
+            this.Controls.Add(this.vDetail);
+            this.Controls.Add(this.vLine);
+            this.Controls.Add(this.vTop);
+            this.Margin = new System.Windows.Forms.Padding(10);
+            this.Name = "SwitchCard";
+            this.Size = new System.Drawing.Size(400, 300);
+            this.vTop.ResumeLayout(false);
+            this.vTop.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel vLine;
+        private System.Windows.Forms.Panel vTop;
+        private System.Windows.Forms.Label vTitle;
+        private System.Windows.Forms.FlowLayoutPanel vDetail;
+        private System.Windows.Forms.Label vNo;
+        private System.Windows.Forms.Button vSave;
+    }
+}

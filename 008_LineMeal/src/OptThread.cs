@@ -1,0 +1,51 @@
+using System;
+
+namespace LineMeal
+{
+    /// <summary>
+    /// Runs one task at a time on a dedicated thread and records whether it finished or threw.
+    /// </summary>
+    public class OptThread
+    {
+        private System.Threading.Thread mThread;
+
+        public bool IsCompleted { get; set; }
+        public bool IsError { get; set; }
+        public Exception Error { get; set; }
+
+        /// <summary>
+        /// 开始执行任务
+        /// </summary>
+        /// <param name="task"></param>
+        public void Run(Action task)
+        {
+            IsCompleted = false;
+            IsError = false;
+            //如果任务已经存在。则直接停止
+            if (mThread != null)
+            {
+                // Starting a new task aborts any previous thread first, so a running task is cut
+                // off rather than waited for.
+                mThread.Abort();
+            }
+            //重新开始
+            mThread = new System.Threading.Thread(() =>
+             {
+                 try
+                 {
+                     task.Invoke();
+                 }
+                 catch (Exception e)
+                 {
+                     IsError = true;
+                     Error = e;
+                 }
+                 // Set after the catch, so it becomes true whether the task succeeded or failed;
+                 // check IsError alongside it.
+                 IsCompleted = true;
+             });
+            mThread.Start();
+        }
+
+    }
+}
