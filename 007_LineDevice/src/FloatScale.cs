@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace LineDevice
 {
-    public class FloatScale : WeighingScale
+    public class FloatScale : Ww
     {
         private Thread mThread;
         private const int SLEEP_TIME = 50;
@@ -56,7 +56,7 @@ namespace LineDevice
                         }
                         else
                         {
-                            TcpClient ts = new TcpClient();
+                            TcpClient ts = NewClient();
                             if (!ts.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
                             {
                                 //连接超时

@@ -119,6 +119,7 @@ namespace LineDevice
                 {
                     if (CanWork)
                     {
+                        MakeGather(speed);
                         byte[] cmd = new byte[] { STX, LGE, ADR, FUN_SPEED[0], FUN_SPEED[1], 0x00, 0x00, 0x00 };
                         // Same scale as the Modbus inverter: 50 maps to 16384, so speed 50 gives
                         // 0x4000, sent high byte first.
@@ -153,7 +154,7 @@ namespace LineDevice
                         {
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
-                                TcpClient client = new TcpClient();
+                                TcpClient client = NewClient();
                                 if (!client.ConnectAsync(NetIp, NetPort).Wait(WAIT_TIME))
                                 {
                                     ConnectError++;
@@ -161,8 +162,6 @@ namespace LineDevice
                                 }
                                 else
                                 {
-                                    // The connection is not closed after the exchange, so each
-                                    // attempt leaves its socket open.
                                     NetworkStream netStream = client.GetStream();
                                     netStream.Write(cmd, 0, cmd.Length);
                                     if (IsDebug)
@@ -210,6 +209,7 @@ namespace LineDevice
                 {
                     if (CanWork)
                     {
+                        MakeGather(0);
                         //BCC校验：所有byte的异或运算
                         byte[] cmd = new byte[] { STX, LGE, ADR, FUN_BRAKE[0], FUN_BRAKE[1], 0x00, 0x00, (byte)0x35 };
 
@@ -234,7 +234,7 @@ namespace LineDevice
                         {
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
-                                TcpClient client = new TcpClient();
+                                TcpClient client = NewClient();
                                 if (!client.ConnectAsync(NetIp, NetPort).Wait(WAIT_TIME))
                                 {
                                     ConnectError++;

@@ -73,7 +73,7 @@ namespace LineDevice
                         {
                             try
                             {
-                                TcpClient ts = new TcpClient();
+                                TcpClient ts = NewClient();
                                 // On a failed connect, continue skips the Thread.Sleep at the end
                                 // of the loop, so retries run back to back, each limited by
                                 // TIME_OUT.

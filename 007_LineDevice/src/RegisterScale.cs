@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace LineDevice
 {
-    public class RegisterScale : WeighingScale
+    public class RegisterScale : Ww
     {
         private Thread mThread;
         private const int SLEEP_TIME = 50;
@@ -42,7 +42,8 @@ namespace LineDevice
 
 
         /// <summary>
-        /// The loop never raises Gather while connected; it raises it only in NoConnect mode.
+        /// Raises Gather after every read, as FloatScale does (it used to raise it only in
+        /// NoConnect mode).
         /// </summary>
         private void task()
         {
@@ -62,7 +63,7 @@ namespace LineDevice
                         }
                         else
                         {
-                            TcpClient ts = new TcpClient();
+                            TcpClient ts = NewClient();
                             if (!ts.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
                             {
                                 //连接超时
@@ -82,6 +83,7 @@ namespace LineDevice
                             // Scale. For example, raw 1500 with 1 decimal and Scale 1.0 gives
                             // 150.0.
                             Weight = (int)ModbusUtility.GetUInt32(val[0], val[1]) * Math.Pow(10, -val[5]) * Scale;
+                            MakeGather(Weight);
                             // The first successful read sets the baseline without a jump check,
                             // because the previous Weight was only the default 0.
                             if (mIsInit)

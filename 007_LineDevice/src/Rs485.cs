@@ -90,7 +90,6 @@ namespace LineDevice
             }
             var client = new System.Net.Sockets.TcpClient();
 
-            // The test socket is closed only when the connect succeeds.
             if (client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
             {
                 client.Close();
@@ -99,9 +98,26 @@ namespace LineDevice
             }
             else
             {
+                client.Close();
                 mNetOnline++;
                 Error = "网络错误";
             }
+        }
+
+        private System.Net.Sockets.TcpClient mClient;
+
+        /// <summary>
+        /// Connection for one poll or command: closes the previous one first, so the sockets of
+        /// scales, signals and inverters no longer stay open until the GC collects them.
+        /// </summary>
+        protected System.Net.Sockets.TcpClient NewClient()
+        {
+            if (mClient != null)
+            {
+                mClient.Close();
+            }
+            mClient = new System.Net.Sockets.TcpClient();
+            return mClient;
         }
 
         protected bool IsNet()

@@ -52,6 +52,10 @@ namespace LineDevice
         public bool AHigh { get; set; }
         //是否A低
         public bool ALowLimit { get; set; }
+        //是否A低（同ALowLimit）
+        public bool ALow { get { return ALowLimit; } }
+        //是否B低（同BLowLimit）
+        public bool BLow { get { return BLowLimit; } }
 
         //获取高低位时间
         public DateTime HighLowTime { get; set; }
@@ -60,6 +64,8 @@ namespace LineDevice
         public event Action<int, int, bool> Gather;
         //序号
         public int DeviceNo { get; set; }
+        //序号（同DeviceNo，Gather以它上报）
+        public int No { get { return DeviceNo; } set { DeviceNo = value; } }
 
         /// <summary>
         /// Raises Gather with this device's number, the valve number and true for open or false for
@@ -308,8 +314,7 @@ namespace LineDevice
                                     NetworkStream netStream = client.GetStream();
 
                                     SendLog("关闭阀：" + num);
-                                    // On the network path Gather is not raised for a close, unlike
-                                    // the serial path and unlike OpenValve.
+                                    MakeGather(num, false);
                                     netStream.Write(cmd, 0, cmd.Length);
                                     ret = GetNetRes(netStream, cmd, buf => {
                                         if (buf[13] == 0)
@@ -581,7 +586,7 @@ namespace LineDevice
                                 //网口
                                 else if (IsNet())
                                 {
-                                    var client = new TcpClient();
+                                    var client = NewClient();
                                     if (!client.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
                                     {
                                         ConnectError++;
@@ -684,7 +689,7 @@ namespace LineDevice
                                 //网口
                                 else
                                 {
-                                    var client = new TcpClient();
+                                    var client = NewClient();
                                     if (!client.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
                                     {
                                         ConnectError++;

@@ -16,7 +16,10 @@ namespace LineDevice
         {
             SLAVE_CMD_QUERY = 16,
             SLAVE_CMD_VALVE = 17,
-            SLAVE_CMD_ADR = 18
+            SLAVE_CMD_ADR = 18,
+            Query = SLAVE_CMD_QUERY,
+            ControlValve = SLAVE_CMD_VALVE,
+            SetAddr = SLAVE_CMD_ADR
         }
 
         /// <summary>
@@ -26,6 +29,11 @@ namespace LineDevice
         {
             SLAVE_VALVE_CLOSE,
             SLAVE_VALVE_OPEN,
+            VALVE_CLOSED = SLAVE_VALVE_CLOSE,
+            Close = SLAVE_VALVE_CLOSE,
+            VALVE_OPENED = SLAVE_VALVE_OPEN,
+            Open = SLAVE_VALVE_OPEN,
+            OPEN = SLAVE_VALVE_OPEN
         }
 
         /// <summary>
