@@ -143,7 +143,7 @@ namespace LineDevice
                                 // Each attempt opens a new TCP connection. A connect that times
                                 // out still uses up one of the TIMEOUT_NUM attempts.
                                 TcpClient client = new TcpClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     errTime++;
@@ -256,7 +256,7 @@ namespace LineDevice
                             while (!ok && errTime < TIMEOUT_NUM)
                             {
                                 TcpClient client = new TcpClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     errTime++;
@@ -353,7 +353,7 @@ namespace LineDevice
                         else
                         {
                             TcpClient client = new TcpClient();
-                            if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                            if (!Connect(client, CONNECT_TIME))
                             {
                                 ConnectError++;
                                 return;//连接超时
@@ -393,7 +393,7 @@ namespace LineDevice
                         else
                         {
                             TcpClient client = new TcpClient();
-                            if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                            if (!Connect(client, CONNECT_TIME))
                             {
                                 ConnectError++;
                                 return;//连接超时
@@ -433,7 +433,7 @@ namespace LineDevice
                         else
                         {
                             TcpClient client = new TcpClient();
-                            if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                            if (!Connect(client, CONNECT_TIME))
                             {
                                 ConnectError++;
                                 return;//连接超时
@@ -507,7 +507,7 @@ namespace LineDevice
                             while (!ok && errTime < TIMEOUT_NUM)
                             {
                                 TcpClient client = new TcpClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     errTime++;

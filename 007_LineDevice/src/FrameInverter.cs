@@ -155,7 +155,7 @@ namespace LineDevice
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
                                 TcpClient client = NewClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(WAIT_TIME))
+                                if (!Connect(client, WAIT_TIME))
                                 {
                                     ConnectError++;
                                     timeOut++;
@@ -235,7 +235,7 @@ namespace LineDevice
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
                                 TcpClient client = NewClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(WAIT_TIME))
+                                if (!Connect(client, WAIT_TIME))
                                 {
                                     ConnectError++;
                                     timeOut++;

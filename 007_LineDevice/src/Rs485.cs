@@ -90,7 +90,7 @@ namespace LineDevice
             }
             var client = new System.Net.Sockets.TcpClient();
 
-            if (client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+            if (Connect(client, CONNECT_TIME))
             {
                 client.Close();
                 mNetOnline = 0;
@@ -118,6 +118,22 @@ namespace LineDevice
             }
             mClient = new System.Net.Sockets.TcpClient();
             return mClient;
+        }
+
+        /// <summary>
+        /// Connects within time ms. A refused connect, which fails at once on Linux instead of
+        /// timing out as on Windows, counts as not connected instead of throwing.
+        /// </summary>
+        protected bool Connect(System.Net.Sockets.TcpClient client, int time)
+        {
+            try
+            {
+                return client.ConnectAsync(NetIp, NetPort).Wait(time);
+            }
+            catch (AggregateException)
+            {
+                return false;
+            }
         }
 
         protected bool IsNet()

@@ -153,7 +153,7 @@ namespace LineDevice
                             {
                                 TcpClient client = new TcpClient();
                                 //连接超时
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     timeOut++;
@@ -304,7 +304,7 @@ namespace LineDevice
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
                                 TcpClient client = new TcpClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     timeOut++;
@@ -443,7 +443,7 @@ namespace LineDevice
                             while (!ret && timeOut < TIMEOUT_NUM)
                             {
                                 TcpClient client = new TcpClient();
-                                if (!client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+                                if (!Connect(client, CONNECT_TIME))
                                 {
                                     ConnectError++;
                                     timeOut++;
@@ -587,7 +587,7 @@ namespace LineDevice
                                 else if (IsNet())
                                 {
                                     var client = NewClient();
-                                    if (!client.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
+                                    if (!Connect(client, TIME_OUT))
                                     {
                                         ConnectError++;
                                         // continue skips the shared increment below, so a failed
@@ -690,7 +690,7 @@ namespace LineDevice
                                 else
                                 {
                                     var client = NewClient();
-                                    if (!client.ConnectAsync(NetIp, NetPort).Wait(TIME_OUT))
+                                    if (!Connect(client, TIME_OUT))
                                     {
                                         ConnectError++;
                                         timeOut++;
