@@ -162,7 +162,7 @@ def control(words):
     cmd, a = words[0], [float(w) if "." in w else int(w, 0) if w[0].isdigit() else w for w in words[1:]]
     with lock:
         if cmd == "weight":
-            weights[(a[0], a[1] if len(a) > 2 else 1)] = float(a[-1])
+            weights[(a[0], a[1] if len(a) > 2 else 1)] = float(a[2] if len(a) > 2 else a[1])
         elif cmd == "level":
             levels[a[0]] = a[1]
         elif cmd == "flow":
