@@ -50,7 +50,6 @@ namespace MQTTnet.Extensions.ManagedClient
         private readonly Queue<MqttApplicationMessage> mPending = new Queue<MqttApplicationMessage>();
         private CancellationTokenSource mStop;
         private MqttChannel mChannel;
-        private Task mLoop;
 
         public bool IsStarted { get { return mStop != null; } }
         public bool IsConnected { get { var c = mChannel; return c != null && c.Connected; } }
@@ -62,12 +61,12 @@ namespace MQTTnet.Extensions.ManagedClient
                 if (mStop != null) throw new InvalidOperationException("The managed client is already started.");
                 mStop = new CancellationTokenSource();
                 var token = mStop.Token;
-                mLoop = Task.Run(() => Maintain(options, token));
+                Task.Run(() => Maintain(options, token));
             }
             return Task.CompletedTask;
         }
 
-        /// <summary>停止后台连接；未启动时直接返回，可重复调用</summary>
+        /// <summary>停止后台连接并立即返回（不等后台结束）；未启动时直接返回，可重复调用</summary>
         public Task StopAsync()
         {
             MqttChannel channel;
@@ -84,7 +83,7 @@ namespace MQTTnet.Extensions.ManagedClient
                 try { if (channel.Connected) channel.Disconnect(); } catch (Exception) { }
                 channel.Dispose();
             }
-            return mLoop;
+            return Task.CompletedTask;
         }
 
         public Task PublishAsync(MqttApplicationMessage applicationMessage)
