@@ -10,7 +10,7 @@ namespace LineData
     /// Code tables and persistence for operation steps. Each device entry is a two-element array:
     /// index 0 is the code stored in OptModel.OptCode, index 1 is the display name.
     /// </summary>
-    public class OptData : DataBase
+    public partial class OptData : DataBase
     {
         #region 操作管理
 
