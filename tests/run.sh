@@ -6,6 +6,7 @@ export LC_ALL=C.UTF-8 DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 bash stubs/hosts.sh
 bash stubs/platform-cert.sh >/dev/null
 export PATH="$PWD/stubs/win:$PATH"
+(exec 3<>/dev/tcp/127.0.0.1/1883) 2>/dev/null || mosquitto -d
 dotnet build Line.sln -c Release -nologo -v q 2>&1 | grep -E 'error|Build succeeded' | sort -u
 [ "${PIPESTATUS[0]}" -eq 0 ] || { echo "build failed"; echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
