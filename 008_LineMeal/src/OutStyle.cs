@@ -29,6 +29,11 @@ namespace LineMeal
         /// 抽管
         /// </summary>
         [EnumMember]
-        Ascent
+        Ascent,
+        /// <summary>
+        /// 洗罐水顶出
+        /// </summary>
+        [EnumMember]
+        None
     }
 }

@@ -45,7 +45,7 @@ namespace LineMaster.Controls
 
                     // The count check keeps index 1 in range when fewer than two pushes are
                     // scheduled.
-                    if (advance.Push.Count > 1 && advance.Push[1].Style == PushStyle.黄液)
+                    if (advance.Push.Count > 1 && advance.Push[1].Style == PushStyle.Clean)
                     {
                         vClean.Visible = true;
                     }

@@ -46,7 +46,7 @@ namespace LineMaster.Controls
                 vMealRun.BackColor = Color.Red;
             }
             vStatus.Text = string.Format("状态：{0}", ViewHelper.GetMealStatus(LineCore.MealManager.Contexts[mGroupId].Status));
-            if (LineCore.MealManager.Contexts[mGroupId].Status == MealStatus.Sprinkler)
+            if (LineCore.MealManager.Contexts[mGroupId].Status == MealStatus.Wait)
             {
                 // Countdown to TargetTime truncates the minutes and does not pad the seconds, so 2
                 // min 5 s shows "[2:5]". Once the target has passed, both parts turn negative.

@@ -38,43 +38,43 @@ namespace LineMaster.Controls
             {
                 var style = group.Jobs[tank.Id];
                 var status = LineMeal.Utils.GetTankStatus(style.Status);
-                if (style.Status == LineMeal.TankStatus.开始 || style.Status == LineMeal.TankStatus.准备中)
+                if (style.Status == LineMeal.TankStatus.PreStir || style.Status == LineMeal.TankStatus.Mix)
                 {
                     // Appends NextTime, for example "[08:30:05]".
                     status += style.NextTime.ToString("[HH:mm:ss]");
                 }
-                else if (style.Status == LineMeal.TankStatus.加水)
+                else if (style.Status == LineMeal.TankStatus.Water)
                 {
                     // A water style not listed here adds no suffix.
                     switch (style.GetPlan().Water)
                     {
-                        case WaterStyle.回水:
+                        case WaterStyle.Ascent:
                             status += "[回水]";
                             break;
-                        case WaterStyle.热水:
+                        case WaterStyle.Hot:
                             status += "[热水]";
                             break;
-                        case WaterStyle.清水:
+                        case WaterStyle.Rinsing:
                             status += "[清水]";
                             break;
                     }
                 }
-                else if (style.Status == LineMeal.TankStatus.清洗)
+                else if (style.Status == LineMeal.TankStatus.Clean)
                 {
                     switch (style.GetPlan().Clean)
                     {
-                        case CleanStyle.回水:
+                        case CleanStyle.Ascent:
                             status += "[加回水]";
                             break;
-                        case CleanStyle.加水:
+                        case CleanStyle.Water:
                             status += "[加水]";
                             break;
-                        case CleanStyle.清洗:
+                        case CleanStyle.Clean:
                             status += "[清洗]";
                             break;
                     }
                 }
-                else if (style.Status == LineMeal.TankStatus.出料 && style.IsSwitch)
+                else if (style.Status == LineMeal.TankStatus.Charge && style.IsSwitch)
                 {
                     status += "[切换]";
                 }

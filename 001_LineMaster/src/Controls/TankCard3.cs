@@ -46,27 +46,27 @@ namespace LineMaster.Controls
             {
                 var job = context.Jobs[tank.Id];
                 string strStatus = LineMeal.Utils.GetTankStatus(job.Status);
-                if (job.Status == TankStatus.Complete || job.Status == TankStatus.Flip)
+                if (job.Status == TankStatus.Mix || job.Status == TankStatus.PreStir)
                 {
                     strStatus += job.NextTime.ToString("[HH:mm:ss]");
                 }
-                else if (job.Status == TankStatus.FillWater)
+                else if (job.Status == TankStatus.Water)
                 {
                     // WaterStyle values other than the three listed add no suffix.
                     switch (job.GetPlan().Water)
                     {
-                        case WaterStyle.EndWater:
+                        case WaterStyle.Ascent:
                           strStatus += "[回水]";
                             break;
                         case WaterStyle.Hot:
                             strStatus += "[热水]";
                             break;
-                        case WaterStyle.Normal:
+                        case WaterStyle.Rinsing:
                             strStatus += "[清水]";
                             break;
                     }
                 }
-                else if (job.Status == TankStatus.FillFerment && job.IsSwitch)
+                else if (job.Status == TankStatus.Charge && job.IsSwitch)
                 {
                     strStatus += "[切换]";
                 }

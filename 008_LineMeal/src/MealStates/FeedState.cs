@@ -31,7 +31,7 @@ namespace LineMeal.MealStates
             {
                 Context.SaveHistory();
                 foreach (var branch in LineData.BranchData.GetListByMeal(Context.CurrentMeal.Id, Context.TankGroupId,
-                    Context.CurrentMeal.DayCount))
+                    (int)Context.CurrentMeal.DayCount))
                 {
                     if (branch.IsMeal)
                     {

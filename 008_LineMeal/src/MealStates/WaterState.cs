@@ -66,6 +66,7 @@ namespace LineMeal.MealStates
                 Context.CurrentState = new StartState(Context);
                 Context.Save();
             }
+            Delay();
         }
     }
 }

@@ -84,7 +84,7 @@ namespace LineMeal.TankStates
                     }
                     else
                     {
-                        isError = isError || Context.DeviceProxy.CloseTower(item);
+                        isError = Context.DeviceProxy.CloseTower(item) || isError;
                     }
                 }
                 else if (toIndex == -1)
@@ -116,12 +116,12 @@ namespace LineMeal.TankStates
                     }
                     if (toIndex == -1)
                     {
-                        isError = isError || Context.DeviceProxy.CloseTower(item);
+                        isError = Context.DeviceProxy.CloseTower(item) || isError;
                     }
                 }
                 else
                 {
-                    isError = isError || Context.DeviceProxy.CloseTower(item);
+                    isError = Context.DeviceProxy.CloseTower(item) || isError;
                 }
             }
             if (!isError)
@@ -176,8 +176,7 @@ namespace LineMeal.TankStates
                     }
                     else
                     {
-                        Job.OptGroup = OptGroup.Ferment.Code;
-                        Job.Speed = Job.GetTank().Ferment.Speed; 
+                        Job.OptGroup = OptGroup.Charge.Code;
                     }
                     Job.OptType = 0;
                     Context.OptProxy.Work(Job.TankIndex);
@@ -301,7 +300,7 @@ namespace LineMeal.TankStates
             }
             else
             {
-                Job.OptGroup = OptGroup.Ferment.Code;
+                Job.OptGroup = OptGroup.Charge.Code;
                 Job.Speed = 0;
             }
             Job.OptType = 1;

@@ -65,8 +65,8 @@ namespace LineMeal.TankStates
             int speed = Job.CalcWaterSpeed(weight);
             if (Job.Speed != speed)
             {
-                int scaleId = Context.TankList[Job.TankIndex].ScaleId;
-                Context.DeviceProxy.ChangeSpeed(scaleId, speed);
+                int inverterId = Context.TankList[Job.TankIndex].InverterId;
+                Context.DeviceProxy.ChangeSpeed(inverterId, speed);
                 Job.Speed = speed;
             }
 
