@@ -724,7 +724,7 @@ namespace LineCore
             var jobTemp = new AutoJob(AutoManager.Context)
             {
                 Tank = tank,
-                Kind = AutoKind.CleanPipe
+                Kind = AutoKind.CleanOut
             };
             var strategy = new LineAuto.Strategy.CleanOutStrategy(AutoManager.Context, jobTemp)
             {

@@ -2,6 +2,7 @@ using LineData;
 using LineData.Models;
 using LineDevice;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LineCore
 {
@@ -18,7 +19,9 @@ namespace LineCore
             // another thread at the same moment can see an empty or half-filled dictionary. Add
             // throws on a duplicate group code in OptGroup.Groups.
             mOpts.Clear();
-            foreach (var item in OptGroup.Groups)
+            // Mended: OptGroup.Groups (the editor list) leaves out groups the states run (CHARGE, PUSH,
+            // DRAIN, DOSING, ...), so every OptGroup model is cached.
+            foreach (var item in typeof(OptGroup).GetFields().Select(f => (OptGroup.Model)f.GetValue(null)).ToDictionary(m => m.Code, m => m.Code))
             {
                 // Each group caches two step lists: key 0 holds the opening steps and key 1 the
                 // closing steps. Work picks one of them by optType.

@@ -601,5 +601,9 @@ namespace LineAuto
         /// Reaching End asks the job to finish; the job removes itself on the next Run.
         /// </summary>
         End,
+        /// <summary>
+        /// 试水（AutoOptProxy试水模式判断用，制醅步骤不会进入）
+        /// </summary>
+        Testing,
     }
 }
