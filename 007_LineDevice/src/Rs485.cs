@@ -90,8 +90,7 @@ namespace LineDevice
             }
             var client = new System.Net.Sockets.TcpClient();
 
-            // The test socket is closed only when the connect succeeds.
-            if (client.ConnectAsync(NetIp, NetPort).Wait(CONNECT_TIME))
+            if (Connect(client, CONNECT_TIME))
             {
                 client.Close();
                 mNetOnline = 0;
@@ -99,8 +98,41 @@ namespace LineDevice
             }
             else
             {
+                client.Close();
                 mNetOnline++;
                 Error = "网络错误";
+            }
+        }
+
+        private System.Net.Sockets.TcpClient mClient;
+
+        /// <summary>
+        /// Connection for one poll or command: closes the previous one first, so the sockets of
+        /// scales, signals and inverters no longer stay open until the GC collects them.
+        /// </summary>
+        protected System.Net.Sockets.TcpClient NewClient()
+        {
+            if (mClient != null)
+            {
+                mClient.Close();
+            }
+            mClient = new System.Net.Sockets.TcpClient();
+            return mClient;
+        }
+
+        /// <summary>
+        /// Connects within time ms. A refused connect, which fails at once on Linux instead of
+        /// timing out as on Windows, counts as not connected instead of throwing.
+        /// </summary>
+        protected bool Connect(System.Net.Sockets.TcpClient client, int time)
+        {
+            try
+            {
+                return client.ConnectAsync(NetIp, NetPort).Wait(time);
+            }
+            catch (AggregateException)
+            {
+                return false;
             }
         }
 
