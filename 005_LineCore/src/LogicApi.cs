@@ -111,7 +111,7 @@ namespace LineCore
                 dayCounts = new List<int>();
                 foreach (int i in ids)
                 {
-                    dayCounts.Add(data.DayCount);
+                    dayCounts.Add((int)data.DayCount);
                 }
             }
             MealData.UpdateBranchRelation(id, ids,dayCounts);
