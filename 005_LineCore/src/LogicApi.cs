@@ -111,7 +111,7 @@ namespace LineCore
                 dayCounts = new List<int>();
                 foreach (int i in ids)
                 {
-                    dayCounts.Add(data.DayCount);
+                    dayCounts.Add((int)data.DayCount);
                 }
             }
             MealData.UpdateBranchRelation(id, ids,dayCounts);
@@ -724,7 +724,7 @@ namespace LineCore
             var jobTemp = new AutoJob(AutoManager.Context)
             {
                 Tank = tank,
-                Kind = AutoKind.CleanPipe
+                Kind = AutoKind.CleanOut
             };
             var strategy = new LineAuto.Strategy.CleanOutStrategy(AutoManager.Context, jobTemp)
             {
