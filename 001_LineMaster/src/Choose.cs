@@ -46,6 +46,7 @@ namespace LineMaster
             // 
             // vTitle
             // 
+            this.vTitle.Name = "vTitle";
             this.vTitle.Font = new Font("微软雅黑", 15F);
             this.vTitle.ForeColor = Color.DodgerBlue;
             this.vTitle.Location = new Point(14, 12);
@@ -54,6 +55,7 @@ namespace LineMaster
             // 
             // vMessage
             // 
+            this.vMessage.Name = "vMessage";
             this.vMessage.Font = new Font("微软雅黑", 15F);
             this.vMessage.Location = new Point(20, 60);
             this.vMessage.Size = new Size(320, 80);
@@ -61,6 +63,7 @@ namespace LineMaster
             // 
             // vOk
             // 
+            this.vOk.Name = "vOk";
             this.vOk.BackColor = Color.DodgerBlue;
             this.vOk.FlatAppearance.BorderSize = 0;
             this.vOk.FlatStyle = FlatStyle.Flat;
@@ -74,6 +77,7 @@ namespace LineMaster
             // 
             // vCancel
             // 
+            this.vCancel.Name = "vCancel";
             this.vCancel.BackColor = Color.Gray;
             this.vCancel.FlatAppearance.BorderSize = 0;
             this.vCancel.FlatStyle = FlatStyle.Flat;

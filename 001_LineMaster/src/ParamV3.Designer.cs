@@ -336,14 +336,12 @@ namespace LineMaster
             // 
             // panel20
             // 
-            this.panel20.AutoSize = true;
-            this.panel20.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panel20.Controls.Add(this.flowLayoutPanel2);
             this.panel20.Controls.Add(this.label25);
             this.panel20.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel20.Location = new System.Drawing.Point(0, 0);
             this.panel20.Name = "panel20";
-            this.panel20.Size = new System.Drawing.Size(740, 40);
+            this.panel20.Size = new System.Drawing.Size(740, 166);
             // 
             // label25
             // 
@@ -359,18 +357,17 @@ namespace LineMaster
             // 
             // flowLayoutPanel2
             // 
-            this.flowLayoutPanel2.AutoSize = true;
             this.flowLayoutPanel2.Controls.Add(this.vWaterSpeedPl);
             this.flowLayoutPanel2.Controls.Add(this.vBackSpeedPl);
             this.flowLayoutPanel2.Controls.Add(this.vClearSpeedPl);
             this.flowLayoutPanel2.Controls.Add(this.vDrainSpeedPl);
             this.flowLayoutPanel2.Controls.Add(this.panel18);
             this.flowLayoutPanel2.Controls.Add(this.panel33);
-            this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flowLayoutPanel2.Padding = new System.Windows.Forms.Padding(10, 0, 0, 10);
+            this.flowLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel2.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.flowLayoutPanel2.Location = new System.Drawing.Point(0, 40);
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
-            this.flowLayoutPanel2.Size = new System.Drawing.Size(740, 60);
+            this.flowLayoutPanel2.Size = new System.Drawing.Size(740, 126);
             // 
             // vWaterSpeedPl
             // 
@@ -584,14 +581,12 @@ namespace LineMaster
             // 
             // panel21
             // 
-            this.panel21.AutoSize = true;
-            this.panel21.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panel21.Controls.Add(this.flowLayoutPanel3);
             this.panel21.Controls.Add(this.label62);
             this.panel21.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel21.Location = new System.Drawing.Point(0, 0);
             this.panel21.Name = "panel21";
-            this.panel21.Size = new System.Drawing.Size(740, 40);
+            this.panel21.Size = new System.Drawing.Size(740, 340);
             // 
             // label62
             // 
@@ -607,7 +602,6 @@ namespace LineMaster
             // 
             // flowLayoutPanel3
             // 
-            this.flowLayoutPanel3.AutoSize = true;
             this.flowLayoutPanel3.Controls.Add(this.vWaterAlarmPl);
             this.flowLayoutPanel3.Controls.Add(this.vChargeAlarmPl);
             this.flowLayoutPanel3.Controls.Add(this.vFeedAlarmPl);
@@ -621,11 +615,11 @@ namespace LineMaster
             this.flowLayoutPanel3.Controls.Add(this.panel34);
             this.flowLayoutPanel3.Controls.Add(this.panel24);
             this.flowLayoutPanel3.Controls.Add(this.panel3);
-            this.flowLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flowLayoutPanel3.Padding = new System.Windows.Forms.Padding(10, 0, 0, 10);
+            this.flowLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel3.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.flowLayoutPanel3.Location = new System.Drawing.Point(0, 40);
             this.flowLayoutPanel3.Name = "flowLayoutPanel3";
-            this.flowLayoutPanel3.Size = new System.Drawing.Size(740, 60);
+            this.flowLayoutPanel3.Size = new System.Drawing.Size(740, 300);
             // 
             // vWaterAlarmPl
             // 
@@ -1084,14 +1078,12 @@ namespace LineMaster
             // 
             // panel22
             // 
-            this.panel22.AutoSize = true;
-            this.panel22.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panel22.Controls.Add(this.flowLayoutPanel4);
             this.panel22.Controls.Add(this.label63);
             this.panel22.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel22.Location = new System.Drawing.Point(0, 0);
             this.panel22.Name = "panel22";
-            this.panel22.Size = new System.Drawing.Size(740, 40);
+            this.panel22.Size = new System.Drawing.Size(740, 804);
             // 
             // label63
             // 
@@ -1107,7 +1099,6 @@ namespace LineMaster
             // 
             // flowLayoutPanel4
             // 
-            this.flowLayoutPanel4.AutoSize = true;
             this.flowLayoutPanel4.Controls.Add(this.vChargeFlyPl);
             this.flowLayoutPanel4.Controls.Add(this.vClearFlyPl);
             this.flowLayoutPanel4.Controls.Add(this.vUnitPanel);
@@ -1145,11 +1136,11 @@ namespace LineMaster
             this.flowLayoutPanel4.Controls.Add(this.panel29);
             this.flowLayoutPanel4.Controls.Add(this.panel23);
             this.flowLayoutPanel4.Controls.Add(this.panel45);
-            this.flowLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.flowLayoutPanel4.Padding = new System.Windows.Forms.Padding(10, 0, 0, 10);
+            this.flowLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flowLayoutPanel4.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.flowLayoutPanel4.Location = new System.Drawing.Point(0, 40);
             this.flowLayoutPanel4.Name = "flowLayoutPanel4";
-            this.flowLayoutPanel4.Size = new System.Drawing.Size(740, 60);
+            this.flowLayoutPanel4.Size = new System.Drawing.Size(740, 764);
             // 
             // vChargeFlyPl
             // 

@@ -63,6 +63,7 @@ namespace LineMaster.V2
             // 
             // vTitle
             // 
+            this.vTitle.Name = "vTitle";
             this.vTitle.Font = new Font("微软雅黑", 15F);
             this.vTitle.ForeColor = Color.DodgerBlue;
             this.vTitle.Location = new Point(14, 12);
@@ -71,6 +72,7 @@ namespace LineMaster.V2
             // 
             // vPwd
             // 
+            this.vPwd.Name = "vPwd";
             this.vPwd.BackColor = Color.CornflowerBlue;
             this.vPwd.Font = new Font("微软雅黑", 15F);
             this.vPwd.ForeColor = Color.White;
@@ -81,6 +83,7 @@ namespace LineMaster.V2
             // 
             // vOk
             // 
+            this.vOk.Name = "vOk";
             this.vOk.BackColor = Color.DodgerBlue;
             this.vOk.FlatAppearance.BorderSize = 0;
             this.vOk.FlatStyle = FlatStyle.Flat;
@@ -94,6 +97,7 @@ namespace LineMaster.V2
             // 
             // vCancel
             // 
+            this.vCancel.Name = "vCancel";
             this.vCancel.BackColor = Color.Gray;
             this.vCancel.FlatAppearance.BorderSize = 0;
             this.vCancel.FlatStyle = FlatStyle.Flat;

@@ -39,6 +39,7 @@ namespace LineMaster.V3
             // 
             // vBack
             // 
+            this.vBack.Name = "vBack";
             this.vBack.BackColor = Color.DodgerBlue;
             this.vBack.FlatAppearance.BorderSize = 0;
             this.vBack.FlatStyle = FlatStyle.Flat;
@@ -52,6 +53,7 @@ namespace LineMaster.V3
             // 
             // vTitle
             // 
+            this.vTitle.Name = "vTitle";
             this.vTitle.BackColor = Color.Transparent;
             this.vTitle.Font = new Font("微软雅黑", 18F);
             this.vTitle.ForeColor = Color.CornflowerBlue;
@@ -62,6 +64,7 @@ namespace LineMaster.V3
             // 
             // vLog
             // 
+            this.vLog.Name = "vLog";
             this.vLog.BackColor = Color.White;
             this.vLog.Font = new Font("微软雅黑", 12F);
             this.vLog.Location = new Point(60, 91);
