@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Toast = LineUI.Toast2;
 
 namespace LineMaster.Controls
 {
