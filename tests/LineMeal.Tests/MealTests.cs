@@ -57,7 +57,7 @@ namespace LineMeal.Tests
             FeedData.Import(30, 1000, "NORMAL");
             FeedData.Import(60, 2000, "NORMAL");
             mGroupId = TankGroupData.AddOne(new TankGroupModel { No = 1 });
-            mBranchGroupId = BranchGroupData.AddOne(new BranchGroupModel { No = 1, TankGroupId = mGroupId });
+            mBranchGroupId = BranchGroupData.AddOne(new BranchGroupModel { No = 1, MainGroupId = mGroupId });
         }
 
         public void Dispose()
@@ -116,7 +116,7 @@ namespace LineMeal.Tests
             Assert.Equal(new[] { false, true }, c.BranchAdvanceList.Select(a => a.IsLast));
             Assert.Single(c.BranchAdvanceList[1].Push);
             // the tank is washed after the last field and the wash water pushes the line out
-            Assert.Equal(new[] { OutStyle.Feed, OutStyle.Clean, OutStyle.None }, c.BranchAdvanceList[1].FieldList[0].Outs.Select(o => o.Style));
+            Assert.Equal(new[] { OutStyle.Feed, OutStyle.Clean, OutStyle.None }, c.BranchAdvanceList[1].FieldList[0].Outs.Select(o => o.Style).ToArray());
         }
 
         [Fact]
