@@ -195,6 +195,12 @@ namespace DmUI
             Ok?.Invoke(mControl, Math.Round(num, mPlace));
         }
 
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            vText.Select(vText.Text.Length, 0);
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
