@@ -47,7 +47,18 @@ namespace LineMaster.Controls
             {
                 int state = (mData.StirStatus == 1) ? 0 : 1;
                 LineData.FermentData.ChangeStatus(mData.Id, state);
-                LineCore.MonitorManager.KeepFerment();
+                // 发酵罐搅拌没有监控保持，直接按新状态开关搅拌阀（无此主板时同 Keep 不动作）
+                if (LineCore.DeviceManager.Mains.ContainsKey(mData.MainId))
+                {
+                    if (state == 1)
+                    {
+                        LineCore.DeviceManager.Mains[mData.MainId].OpenValve((ushort)mData.StirNum);
+                    }
+                    else
+                    {
+                        LineCore.DeviceManager.Mains[mData.MainId].CloseValve((ushort)mData.StirNum);
+                    }
+                }
                 LineData.LogData.Add("USER", 0, (state == 1 ? "打开搅拌" : "关闭搅拌") + $"[发酵罐{mData.No}]");
             }
             catch (Exception)

@@ -3,6 +3,7 @@ using LineUI;
 using LineMaster.V3;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LineMaster.Controls
@@ -66,7 +67,7 @@ namespace LineMaster.Controls
             // StartTime counts minutes, so 605 shows as "10:05".
             vStartTime.Text = string.Format("开始时间：{0:D2}:{1:D2}", meal.StartTime / 60, meal.StartTime % 60);
             vScale.Text = string.Format("清水与发酵水比：{0}", meal.Scale);
-            vNum.Text = "猪头数："+meal.Num.ToString();
+            vNum.Text = "猪头数："+LineCore.MealManager.Contexts[mGroupId].BranchList.Where(b => b.IsMeal).Sum(b => b.FieldList.Sum(f => f.Num)).ToString();
             vPerFerment.Text = "单头发酵水："+meal.PerFermentWeight.ToString()+"g";
         }
         #endregion

@@ -61,7 +61,7 @@ namespace LineMaster.V2
         {
             var box = new Panel { Size = new System.Drawing.Size(226, 44), Margin = new Padding(0) };
             box.Controls.Add(new Label { Text = title, ForeColor = System.Drawing.Color.White, Location = new System.Drawing.Point(4, 10), Size = new System.Drawing.Size(140, 28), TextAlign = System.Drawing.ContentAlignment.MiddleRight });
-            var value = new Label { Text = "0", BackColor = System.Drawing.Color.White, Location = new System.Drawing.Point(148, 8), Size = new System.Drawing.Size(70, 30), TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            var value = new Label { Name = "v" + key, Text = "0", BackColor = System.Drawing.Color.White, Location = new System.Drawing.Point(148, 8), Size = new System.Drawing.Size(70, 30), TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
             value.Click += (s, e) => setKeyboard(value, place, 0, max);
             box.Controls.Add(value);
             vNums.Controls.Add(box);

@@ -108,9 +108,15 @@ namespace LineMaster.V3
             {
                 vTask.Text = "任务：无";
             }
-            ManualJob manual;
-            vManual.Text = ManualManager.IsRun(mTank.No) && ManualManager.Jobs.TryGetValue(mTank.No, out manual)
-                ? string.Format("手动：{0}", manual.IsStir ? "搅拌" : manual.Name) : "手动：无";
+            try
+            {
+                ManualJob manual;
+                vManual.Text = ManualManager.IsRun(mTank.No) && ManualManager.Jobs.TryGetValue(mTank.No, out manual)
+                    ? "手动：" + string.Join(" ", new[] { manual.Name, manual.IsStir ? "搅拌" : null }.Where(t => !string.IsNullOrEmpty(t))) : "手动：无";
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
