@@ -45,10 +45,13 @@ namespace LineMaster.Controls
             {
                 return;
             }
+            // 对话框期间主页刷新会换掉 mBranch，显示以对话框改过的分路为准
+            var branch = mBranch;
+            int index = mIndex;
             var form = new V3.Field();
-            form.SetData(mBranch, mIndex);
+            form.SetData(branch, index);
             form.ShowDialog();
-            UpdateView(mBranch, mBranch.FieldList[mIndex], mIndex);
+            UpdateView(branch, branch.FieldList[index], index);
         }
     }
 }
