@@ -22,11 +22,11 @@ namespace LineMaster.Controls
             // 
             // vNo
             // 
-            this.vNo.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vNo.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vNo.ForeColor = System.Drawing.Color.DodgerBlue;
-            this.vNo.Location = new System.Drawing.Point(0, 2);
+            this.vNo.Location = new System.Drawing.Point(0, 0);
             this.vNo.Name = "vNo";
-            this.vNo.Size = new System.Drawing.Size(92, 19);
+            this.vNo.Size = new System.Drawing.Size(92, 20);
             this.vNo.TabIndex = 0;
             this.vNo.Text = "料口1";
             this.vNo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -34,11 +34,11 @@ namespace LineMaster.Controls
             // 
             // vNum
             // 
-            this.vNum.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vNum.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vNum.ForeColor = System.Drawing.Color.White;
-            this.vNum.Location = new System.Drawing.Point(0, 21);
+            this.vNum.Location = new System.Drawing.Point(0, 19);
             this.vNum.Name = "vNum";
-            this.vNum.Size = new System.Drawing.Size(92, 19);
+            this.vNum.Size = new System.Drawing.Size(92, 20);
             this.vNum.TabIndex = 1;
             this.vNum.Text = "0头";
             this.vNum.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -46,11 +46,11 @@ namespace LineMaster.Controls
             // 
             // vWeight
             // 
-            this.vWeight.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.vWeight.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vWeight.ForeColor = System.Drawing.Color.White;
-            this.vWeight.Location = new System.Drawing.Point(0, 40);
+            this.vWeight.Location = new System.Drawing.Point(0, 38);
             this.vWeight.Name = "vWeight";
-            this.vWeight.Size = new System.Drawing.Size(92, 19);
+            this.vWeight.Size = new System.Drawing.Size(92, 20);
             this.vWeight.TabIndex = 2;
             this.vWeight.Text = "0.0KG";
             this.vWeight.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
