@@ -396,6 +396,7 @@ namespace LineMaster
             newMap["WATER_SPEED"] = vWaterSpeed.Text;
             newMap["DRAIN_SPEED"] = vDrainSpeed.Text;
             newMap["FILL_SPEED"] = vFillSpeed.Text;
+            newMap["SUPPLY_SPEED"] = vSupplySpeed.Text;
             newMap["ALARM_CHARGE"] = vChargeAlarm.Text;
             newMap["ALARM_WATER"] = vWaterAlarm.Text;
             newMap["ALARM_OUT"] = vFeedAlarm.Text;
@@ -407,6 +408,7 @@ namespace LineMaster
             newMap["ALARM_FILL"] = vFillAlarm.Text;
             newMap["ALARM_WATER_OUT"] = vWaterOutAlarm.Text;
             newMap["ALARM_AUTO"] = vAutoAlarm.Text;
+            newMap["ALARM_SUPPLY"] = vSupplyAlarm.Text;
             newMap["ALARM_WEIGHT"] = vAlarmWeight.Text;
             newMap["CHARGE_FLY"] = vChargeFly.Text;
             newMap["CLEAR_FLY"] = vClearFly.Text;

@@ -14,7 +14,8 @@ namespace LineMaster.Tests
     /// </summary>
     public class Ui : IDisposable
     {
-        private readonly Process mXvfb;
+        /// <summary>One X server for the whole run: Mono's WinForms keeps its display until the process ends.</summary>
+        private static Process mXvfb;
         private readonly string mDir = Path.Combine(Path.GetTempPath(), "linemaster-" + Guid.NewGuid().ToString("N"));
 
         public Ui()
@@ -23,6 +24,7 @@ namespace LineMaster.Tests
             {
                 int n = 50 + new Random().Next(400);
                 mXvfb = Process.Start(new ProcessStartInfo("Xvfb", ":" + n + " -nolisten tcp -screen 0 1280x1024x24") { UseShellExecute = false });
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => mXvfb.Kill();
                 var end = DateTime.Now.AddSeconds(10);
                 while (!File.Exists("/tmp/.X11-unix/X" + n) && DateTime.Now < end) Thread.Sleep(50);
                 Environment.SetEnvironmentVariable("DISPLAY", ":" + n);
@@ -89,7 +91,6 @@ namespace LineMaster.Tests
 
         public void Dispose()
         {
-            if (mXvfb != null && !mXvfb.HasExited) mXvfb.Kill();
             try { Directory.Delete(mDir, true); } catch (IOException) { }
         }
     }

@@ -92,9 +92,11 @@ namespace LineMaster.V2
                     // The row is read from CurrentRow, which still follows the clicked row even
                     // though SelectionChanged clears the highlight.
                     LineCore.LogicApi.FeedUpdate(int.Parse(this.vFeed.Rows[this.vFeed.CurrentRow.Index].Cells[0].Value.ToString()), (int)num);
-                    // Only the grid cell is updated; the chart keeps the old value until the next
-                    // loadData.
-                    this.vFeed.Rows[this.vFeed.CurrentRow.Index].Cells[1].Value = num.ToString();
+                    // The grid cell and the chart point follow the edit; the cell takes the int the
+                    // column is bound to.
+                    this.vFeed.Rows[this.vFeed.CurrentRow.Index].Cells[1].Value = (int)num;
+                    this.vChart.Series[0].Points[this.vFeed.CurrentRow.Index].YValues[0] = num;
+                    this.vChart.Invalidate();
                 }
                 numKey.Close();
             });
