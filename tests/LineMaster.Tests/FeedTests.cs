@@ -1,7 +1,10 @@
-using System.Linq;
+using System.IO;
 using System.Windows.Forms;
 using LineData;
 using LineMaster.V2;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
@@ -30,6 +33,45 @@ namespace LineMaster.Tests
                     Assert.Equal(list[2].Weight, FeedData.GetWeigh(list[2].Day));
                 });
             });
+        }
+
+        [Fact]
+        public void FeedCurveImportsDaysFromXlsxAndXls()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Run(() =>
+                {
+                    var page = new FeedV2();
+                    Host(page, () =>
+                    {
+                        foreach (IWorkbook book in new IWorkbook[] { new XSSFWorkbook(), new HSSFWorkbook() })
+                        {
+                            var sheet = book.CreateSheet("feed");
+                            int w = book is XSSFWorkbook ? 500 : 700;
+                            for (int i = 0; i < 2; i++)
+                            {
+                                var row = sheet.CreateRow(i);
+                                row.CreateCell(0).SetCellValue(i == 0 ? 1 : 200);
+                                row.CreateCell(1).SetCellValue(w + i);
+                            }
+                            string path = Path.Combine(dir, book is XSSFWorkbook ? "feed.xlsx" : "feed.xls");
+                            using (var fs = File.Create(path)) book.Write(fs);
+                            PickFile(() => Click(Find<PictureBox>(page, "vImport")), path);
+                            Assert.Equal("导入完成", LastToast());
+                            Assert.Equal(w, FeedData.GetWeigh(1));
+                            Assert.Equal(w + 1, FeedData.GetWeigh(200));
+                            Assert.Equal(181, Find<DataGridView>(page, "vFeed").Rows.Count);
+                        }
+                    });
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using static LineMaster.Tests.Ui;
@@ -54,6 +58,29 @@ namespace LineMaster.Tests
             if (error != null) throw new Exception("dialog steps failed", error);
         }
 
+        /// <summary>Picks the path in the Open or Save dialog that the opener shows.</summary>
+        public static void PickFile(Action opener, string path)
+        {
+            OnOpen<Form>(opener, f =>
+            {
+                f.ActiveControl.Text = path;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        /// <summary>Waits up to 5 s for the condition, letting the UI thread run meanwhile.</summary>
+        public static bool Until(Func<bool> ok)
+        {
+            var end = DateTime.Now.AddSeconds(5);
+            while (!ok())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
         public static string LastToast()
         {
             return Application.OpenForms.OfType<LineUI.XForm.ToastForm>().Last().Controls[0].Text;
@@ -66,6 +93,40 @@ namespace LineMaster.Tests
             page.Dock = DockStyle.Fill;
             host.Controls.Add(page);
             Show(host, steps);
+        }
+    }
+
+    /// <summary>
+    /// A stand-in script of stubs/ started for one test class; it prints "ready" once listening and is killed at the end.
+    /// </summary>
+    public class StandIn : IDisposable
+    {
+        private readonly Process mProcess;
+
+        public StandIn(string script, string args)
+        {
+            string dir = Path.GetDirectoryName(typeof(StandIn).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "stubs", script))) dir = Path.GetDirectoryName(dir);
+            mProcess = Process.Start(new ProcessStartInfo("python3", "stubs/" + script + " " + args)
+            { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true });
+            var ready = mProcess.StandardOutput.ReadLineAsync();
+            if (!ready.Wait(10000) || ready.Result != "ready") throw new Exception(script + " did not start");
+            mProcess.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
+        }
+
+        public static int Free()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            if (!mProcess.HasExited) mProcess.Kill();
+            mProcess.WaitForExit(3000);
         }
     }
 }

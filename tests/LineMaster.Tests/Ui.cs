@@ -89,7 +89,7 @@ namespace LineMaster.Tests
                 .OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             try { Directory.Delete(mDir, true); } catch (IOException) { }
         }
