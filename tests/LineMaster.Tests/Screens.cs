@@ -43,12 +43,14 @@ namespace LineMaster.Tests
         public static void OnOpen<T>(Action opener, Action<T> steps) where T : Form
         {
             Exception error = null;
+            bool opened = false;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible && !(x is LineUI.XForm.ToastForm));
                 if (f == null) return;
                 timer.Stop();
+                opened = true;
                 try { steps(f); } catch (Exception ex) { error = ex; }
                 if (!f.IsDisposed) f.Close();
             };
@@ -56,6 +58,7 @@ namespace LineMaster.Tests
             opener();
             timer.Dispose();
             if (error != null) throw new Exception("dialog steps failed", error);
+            if (!opened) throw new Exception(typeof(T).Name + " did not open");
         }
 
         /// <summary>Picks the path in the Open or Save dialog that the opener shows.</summary>
