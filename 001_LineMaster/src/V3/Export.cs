@@ -41,9 +41,10 @@ namespace LineMaster.V3
             {
                 string FileName = vStartDate.CurrentTime.ToString("yyyyMMdd") + "_" + vEndDate.CurrentTime.ToString("yyyyMMdd");
                 SaveFileDialog saveDialog = new SaveFileDialog();
-                saveDialog.Filter = "xls files(*.xls)|*.xls";
+                // The workbook written below is XSSF, so the file is named .xlsx.
+                saveDialog.Filter = "xlsx files(*.xlsx)|*.xlsx";
                 saveDialog.FileName = FileName;
-                saveDialog.DefaultExt = "xls";
+                saveDialog.DefaultExt = "xlsx";
                 saveDialog.AddExtension = true;
                 saveDialog.RestoreDirectory = true;
 
