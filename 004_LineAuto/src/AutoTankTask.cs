@@ -4,7 +4,7 @@ using System.Threading;
 namespace LineAuto
 {
     /// <summary>
-    /// 自动任务线程：在自己的线程上反复执行一个罐的AutoJob.Run，直到任务结束、被移除或停止
+    /// 自动任务线程：在自己的线程上反复执行一个罐（键）的AutoJob.Run，直到被停止
     /// </summary>
     public class AutoTankTask
     {
@@ -40,6 +40,9 @@ namespace LineAuto
 
         #region 方法
 
+        /// <summary>
+        /// 运行该键下的任务；任务结束后线程不退出，同一罐随后的新任务由它接着运行，直到AutoManager停止它
+        /// </summary>
         private void task()
         {
             while (mIsRun)
@@ -47,26 +50,21 @@ namespace LineAuto
                 AutoJob job;
                 lock (mContext.JobLock)
                 {
-                    if (!mContext.Jobs.TryGetValue(mKey, out job))
+                    mContext.Jobs.TryGetValue(mKey, out job);
+                }
+                if (job != null)
+                {
+                    try
                     {
-                        break;
+                        job.Run();
                     }
-                }
-                try
-                {
-                    job.Run();
-                }
-                catch (Exception)
-                {
-                    // 设备或数据异常时本次跳过，下次再试
-                }
-                if (job.IsEnd)
-                {
-                    break;
+                    catch (Exception)
+                    {
+                        // 设备或数据异常时本次跳过，下次再试
+                    }
                 }
                 Thread.Sleep(KEEP_TIME);
             }
-            mIsRun = false;
         }
 
         /// <summary>

@@ -30,7 +30,9 @@ namespace LineMeal.TankStates
         }
         public override void Handler()
         {
-            if (Job.GetBranch().PushStatus == 1)
+            // Mended: the fill groups are AscentFill/FastFill only; in normal mode there is nothing to fill and
+            // Work would re-send the job's last group (e.g. OUT past the last field), so it passes straight on.
+            if (Job.GetBranch().PushStatus == 1 || Context.IsNormal())
             {
                 nextStep();
                 return;

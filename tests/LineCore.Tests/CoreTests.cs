@@ -1,0 +1,194 @@
+using LineAuto;
+using LineAuto.Strategy;
+using LineData;
+using LineMeal;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Xunit;
+using static LineCore.Tests.CoreFixture;
+
+namespace LineCore.Tests
+{
+    /// <summary>The jobs that must work from the core's start, in the order written (MainRestart stops the core).</summary>
+    [TestCaseOrderer("LineCore.Tests.WrittenOrder", "LineCore.Tests")]
+    public class CoreTests : IClassFixture<CoreFixture>
+    {
+        readonly CoreFixture F;
+
+        public CoreTests(CoreFixture fixture)
+        {
+            F = fixture;
+        }
+
+        int histories()
+        {
+            return MealHistoryData.GetByDate(DateTime.Today, DateTime.Today.AddDays(1), new List<int> { F.Group1 }).Count;
+        }
+
+        [Fact]
+        public void ScheduledMealRunsToItsEndInImitation()
+        {
+            var now = DateTime.Now;
+            F.Meal.StartTime = now.Hour * 60 + now.Minute + 1;
+            LogicApi.MealSave(F.Meal, new List<int> { F.Branch1, F.Branch2 });
+            F.Suspend(F.Group1, false);
+            Assert.True(Until(() => histories() == 1, 200));
+            // WATER, CHARGE, REFLUX, STIR, CLEAN on the tank's main board; the group's In valve for OUT, PUSH, DRAIN
+            foreach (var v in new[] { 1, 2, 3, 4, 8, 10 })
+            {
+                Assert.True(F.Sent("main", F.Main1, "open", 2560, v) && F.Sent("main", F.Main1, "close", 2560, v), "main valve " + v);
+            }
+            // fields (OUT), drain (DRAIN) on both branches, out and end of the second one (PUSH)
+            foreach (var v in new[] { 13, 16, 17, 22, 23, 24, 26, 27 })
+            {
+                Assert.True(F.Sent("board", F.Board, "open", v / 10, v % 10) && F.Sent("board", F.Board, "close", v / 10, v % 10), "board valve " + v);
+            }
+            Assert.Contains(string.Format("v20:{0} write stw 0x047f", F.V20a), F.DeviceLog());
+        }
+
+        [Fact]
+        public void PauseSkipTopUpAndRenew()
+        {
+            int g = F.Group1;
+            var meal = MealData.GetList(g)[0];
+            meal.Stir = 10;
+            MealDataData.ToAdd(g, JsonConvert.SerializeObject(new MealContext { CurrentMeal = meal }));
+            MealManager.Tasks[g].Renew(MealDataData.GetPage(1, 1)[0].Id);
+            Func<TankJob> job = () => MealManager.Contexts[g].JobList[0];
+            Assert.True(Until(() => job().Status == TankStatus.Water, 20));
+            var t = job().GetTank();
+            Assert.Equal("", LogicApi.TankSuspend(t.No, t.Id, g));
+            Assert.True(Until(() => job().IsSuspend, 10));
+            Assert.Equal("", LogicApi.TankSupply(t.No, t.Id, g));
+            Assert.Equal("1", F.Valve(F.Main1, 1));
+            Assert.Equal("", LogicApi.TankSupply(t.No, t.Id, g));
+            Assert.Equal("0", F.Valve(F.Main1, 1));
+            Assert.Equal("", LogicApi.TankSuspend(t.No, t.Id, g));
+            Assert.False(job().IsSuspend);
+
+            Assert.Equal("", LogicApi.MealSuspend(g));
+            Assert.True(Until(() => !MealManager.Tasks[g].IsDoing, 10));
+            Assert.True(job().IsSuspend);
+            Assert.Equal("", LogicApi.MealSuspend(g));
+            Assert.True(Until(() => job().Status == TankStatus.Mix && job().CanSkip, 30));
+            Assert.Equal("", LogicApi.TankSkip(t.No, t.Id, g));
+            Assert.True(Until(() => job().Status == TankStatus.Out, 10));
+            Assert.True(Until(() => histories() == 2, 120));
+        }
+
+        [Fact]
+        public void ManualOperationAndStir()
+        {
+            var t = F.Tank2;
+            F.Suspend(F.Group2, true);
+            var water = new KeyValuePair<string, string>(OptGroup.Water.Name, OptGroup.Water.Code);
+            var branches = BranchData.GetList(new List<int> { F.Group2 });
+            Assert.Equal("", LogicApi.ManualStart(t, 0, 0, 30, water, branches));
+            Assert.True(Until(() => !ManualManager.IsDoing(t.No), 10));
+            Assert.Equal("1", F.Valve(F.Main2, 1));
+            Assert.Equal("30.0", F.Ask("speed " + F.V20b));
+            Assert.Equal("无效操作！", LogicApi.ManualStart(t, 0, 0, 30, water, branches));
+            Assert.Equal("请停止该组手动功能", LogicApi.MealSuspend(F.Group2));
+            Assert.Equal("", LogicApi.ManualStop(t.No, t.Id, F.Group2));
+            Assert.True(Until(() => !ManualManager.IsDoing(t.No), 10));
+            Assert.Equal("0", F.Valve(F.Main2, 1));
+
+            Assert.Equal("", LogicApi.ManualStirStart(t));
+            Assert.True(Until(() => F.Valve(F.Main2, 4) == "1", 10));
+            Assert.Equal("", LogicApi.ManualStirStop(t));
+            Assert.True(Until(() => !ManualManager.IsRun(t.No), 10));
+            Assert.Equal("0", F.Valve(F.Main2, 4));
+            Assert.Equal(4, LogData.GetCount(LogData.GROUP_MANUAL));
+        }
+
+        [Fact]
+        public void AutoJobsInImitation()
+        {
+            var t = F.Tank2;
+            var ctx = AutoManager.Context;
+            F.Suspend(F.Group2, true);
+            Assert.Equal("", LogicApi.AutoMakeFerment(t, 5, 1, 0, -1, false, 0));
+            Assert.Equal("运行中", LogicApi.AutoTest(t, 5, 0, 30));
+            Assert.True(Until(() => !ctx.IsWork(t.No), 60));
+            Assert.True(F.Sent("main", F.Main2, "open", 2560, 11) && F.Sent("main", F.Main2, "close", 2560, 11));
+
+            Assert.Equal("", LogicApi.AutoTest(t, 5, 0, 30));
+            Func<AutoJob> job = () => ctx.Jobs[t.No];
+            Func<TestStep> step = () => ((TestStrategy)job().Handler).Step;
+            Assert.True(Until(() => step() == TestStep.Sleep && job().CanSkip, 30));
+            Assert.Equal("", LogicApi.AutoSkip(t.No));
+            Assert.True(Until(() => step() == TestStep.Water, 10));
+            Assert.Equal("", LogicApi.AutoSuspend(t.No));
+            Assert.True(Until(() => job().IsSuspend, 10));
+            Assert.Equal("", LogicApi.AutoSuspend(t.No));
+            Assert.False(job().IsSuspend);
+            Assert.Equal("", LogicApi.AutoStop(t.No));
+            Assert.True(Until(() => !ctx.IsWork(t.No), 10));
+
+            Assert.Equal("", LogicApi.AutoCleanPipe(t, 0.5, new List<int> { F.Branch3 }));
+            Assert.True(Until(() => !ctx.IsWork(t.No), 60));
+            Assert.True(F.Sent("board", F.Board, "open", 3, 6) && F.Sent("board", F.Board, "open", 3, 7));
+        }
+
+        [Fact]
+        public void TowerAndMonitor()
+        {
+            Assert.Equal("", LogicApi.TowerOpen(F.TowerId, 1));
+            Assert.Equal("1", F.Valve(F.Main2, 14));
+            Assert.Equal("", LogicApi.TowerOpen(F.TowerId, 0));
+            Assert.Equal("0", F.Valve(F.Main2, 14));
+            // the monitor thread opens stirrers stored as on
+            AscentData.ChangeStatus(F.AscentId, 1);
+            DosingData.ChangeStatus(F.DosingId, 1);
+            Assert.True(Until(() => F.Valve(F.Main2, 12) == "1" && F.Valve(F.Main2, 13) == "1", 10));
+            AscentData.ChangeStatus(F.AscentId, 0);
+            MonitorManager.KeepAscent();
+            DosingData.ChangeStatus(F.DosingId, 0);
+            MonitorManager.KeepDosing();
+            Assert.Equal("0", F.Valve(F.Main2, 12));
+            Assert.Equal("0", F.Valve(F.Main2, 13));
+            Assert.Equal("未注册", MonitorManager.GetRegisterInfo().RegisterDate);
+            Assert.False(CoreManager.IsRegister);
+        }
+
+        [Fact]
+        public void CloudClientAgainstThePlatform()
+        {
+            Func<string> got = () => File.ReadAllText(F.Dir + "/platform.log");
+            Assert.True(Until(() => NetManager.IsLogin() && got().Contains("\"tag\": \"config\""), 20));
+            Assert.Contains("\"id\": 1002, \"user\": \"DM-FM-30-t1\"", got());
+            Assert.Contains("\"id\": 1400", got());
+            Assert.Contains("\"id\": 1401", got());
+            File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
+            Assert.True(Until(() => BranchData.GetList().First(b => b.No == 1).FieldList[0].Num == 9, 15));
+            File.WriteAllText(F.Dir + "/feed.json", "[{\"day\":1,\"weight\":2}]");
+            Assert.Equal(2, NetManager.SyncFeed().Single(x => x.day == 1).weight);
+        }
+
+        [Fact]
+        public void HttpApiOn7758()
+        {
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                string url = "http://127.0.0.1:7758/";
+                Assert.Contains("\"Version\":\"V3.2\"", web.DownloadString(url + "?api=state"));
+                Assert.Equal("\"\"", web.UploadString(url, "api=feed_update&day=3&weight=123"));
+                Assert.Equal(123, FeedData.GetWeigh(3));
+                Assert.Equal("", web.DownloadString(url + "?api=nope"));
+            }
+        }
+
+        [Fact]
+        public void MainRestartReachesCmd()
+        {
+            LogicApi.MainRestart();
+            Assert.True(Until(() => File.Exists(F.Dir + "/stubs.log") && File.ReadAllText(F.Dir + "/stubs.log").Contains("cmd.exe /C shutdown -r -t 0"), 10));
+            Assert.Equal("True", ConfigData.GetOne("RESTART_MAIN"));
+        }
+    }
+}
