@@ -118,7 +118,11 @@ namespace LineCore.Tests
             { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true });
             mProcs.Add(p);
             var ready = p.StandardOutput.ReadLineAsync();
-            if (!ready.Wait(20000) || ready.Result != "ready") throw new Exception(script + " did not start");
+            if (!ready.Wait(20000) || ready.Result != "ready")
+            {
+                mProcs.ForEach(x => x.Kill());
+                throw new Exception(script + " did not start (ports 8699 and 443 must be free for the platform)");
+            }
         }
 
         static int Free()

@@ -49,6 +49,7 @@ namespace LineCore.Tests
                 Assert.True(F.Sent("board", F.Board, "open", v / 10, v % 10) && F.Sent("board", F.Board, "close", v / 10, v % 10), "board valve " + v);
             }
             Assert.Contains(string.Format("v20:{0} write stw 0x047f", F.V20a), F.DeviceLog());
+            Assert.Equal(0, LogData.GetCount(LogData.GROUP_ALARM));
         }
 
         [Fact]
