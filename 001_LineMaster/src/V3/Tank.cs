@@ -21,7 +21,7 @@ namespace LineMaster.V3
             "DrawNum", "出货泵", "DredgeNum", "疏通1", "Dredge2Num", "疏通2", "ExpelNum", "应急排杂", "IsCreaming", "乳化做法",
             "CreamingPumpNum", "乳化泵", "CreamingNum", "乳化阀", "WaterFly", "加水飞升(kg)", "ChargeClean", "加料飞升比例",
             "ChargeCleanMax", "加料最大比例", "WaterLock", "加水锁", "ChargeLock", "加料锁", "AscentId", "回水罐",
-            "FermentId", "发酵罐", "DosingId", "加药罐", "HotId", "热水罐", "RinsingId", "冷水罐", "Temp", "温度", "Ph", "PH"
+            "FermentId", "发酵罐", "DosingId", "加药罐", "Temp", "温度", "Ph", "PH"
         };
 
         public Tank()
@@ -60,8 +60,6 @@ namespace LineMaster.V3
                     { "AscentId", ItemSave.Items(AscentData.GetList(), t => t.Id, t => "回水罐" + t.No) },
                     { "FermentId", ItemSave.Items(FermentData.GetList(), t => t.Id, t => "发酵罐" + t.No) },
                     { "DosingId", ItemSave.Items(DosingData.GetList(), t => t.Id, t => "加药罐" + t.No) },
-                    { "HotId", ItemSave.Items(HotData.GetList(), t => t.Id, t => "热水罐" + t.No) },
-                    { "RinsingId", ItemSave.Items(RinsingData.GetList(), t => t.Id, t => "冷水罐" + t.No) },
                 });
                 frm.ShowDialog();
             };
