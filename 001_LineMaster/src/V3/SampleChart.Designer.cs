@@ -23,8 +23,6 @@ namespace LineMaster.V3
 
         private void InitializeComponent()
         {
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
             this.vClose = new System.Windows.Forms.PictureBox();
             this.vTitle = new System.Windows.Forms.Label();
             this.vNoLabel = new System.Windows.Forms.Label();
@@ -32,7 +30,8 @@ namespace LineMaster.V3
             this.vPrev = new System.Windows.Forms.Button();
             this.vPage = new System.Windows.Forms.Label();
             this.vNext = new System.Windows.Forms.Button();
-            this.vChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.vTotal = new System.Windows.Forms.Label();
+            this.vChart = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.vClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vChart)).BeginInit();
             this.SuspendLayout();
@@ -93,6 +92,15 @@ namespace LineMaster.V3
             this.vPrev.UseVisualStyleBackColor = false;
             this.vPrev.Click += new System.EventHandler(this.vPrev_Click);
             // 
+            // vTotal
+            // 
+            this.vTotal.BackColor = System.Drawing.Color.Transparent;
+            this.vTotal.ForeColor = System.Drawing.Color.White;
+            this.vTotal.Location = new System.Drawing.Point(220, 60);
+            this.vTotal.Name = "vTotal";
+            this.vTotal.Size = new System.Drawing.Size(200, 36);
+            this.vTotal.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
             // vPage
             // 
             this.vPage.BackColor = System.Drawing.Color.Transparent;
@@ -118,16 +126,12 @@ namespace LineMaster.V3
             // 
             // vChart
             // 
-            chartArea1.Name = "vCa";
-            this.vChart.ChartAreas.Add(chartArea1);
+            this.vChart.BackColor = System.Drawing.Color.White;
             this.vChart.Location = new System.Drawing.Point(10, 106);
             this.vChart.Name = "vChart";
-            series1.ChartArea = "vCa";
-            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series1.Name = "vSeries";
-            series1.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.DateTime;
-            this.vChart.Series.Add(series1);
             this.vChart.Size = new System.Drawing.Size(880, 484);
+            this.vChart.TabStop = false;
+            this.vChart.Paint += new System.Windows.Forms.PaintEventHandler(this.vChart_Paint);
             // 
             // SampleChart
             // 
@@ -139,6 +143,7 @@ namespace LineMaster.V3
             this.Controls.Add(this.vChart);
             this.Controls.Add(this.vNext);
             this.Controls.Add(this.vPage);
+            this.Controls.Add(this.vTotal);
             this.Controls.Add(this.vPrev);
             this.Controls.Add(this.vNo);
             this.Controls.Add(this.vNoLabel);
@@ -164,6 +169,7 @@ namespace LineMaster.V3
         private System.Windows.Forms.Button vPrev;
         private System.Windows.Forms.Label vPage;
         private System.Windows.Forms.Button vNext;
-        private System.Windows.Forms.DataVisualization.Charting.Chart vChart;
+        private System.Windows.Forms.Label vTotal;
+        private System.Windows.Forms.PictureBox vChart;
     }
 }
