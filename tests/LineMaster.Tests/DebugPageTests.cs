@@ -68,6 +68,9 @@ namespace LineMaster.Tests
         {
             CoreManager.Stop();
             mUi.Dispose();
+            // The core filled OptParser's cache; with the database gone the rebuild fails right after
+            // emptying it, so later classes find the cache as it was before the core started.
+            try { OptParser.UpdateOpts(); } catch (Exception) { }
         }
     }
 

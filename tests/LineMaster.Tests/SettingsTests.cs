@@ -109,6 +109,30 @@ namespace LineMaster.Tests
         }
 
         [Fact]
+        public void SettingMenuOpensEveryPageItLists()
+        {
+            Run(() =>
+            {
+                LineCore.MonitorManager.Init();
+                ConfigData.UpdateValue("BRANCH_SWITCH", true);
+                LineMaster.V2.MainV2.IsWorkMode = true;
+                var menu = new SettingMenu();
+                Host(menu, () =>
+                {
+                    var list = Find<ListBox>(menu, "vMenu");
+                    Assert.Equal(11, list.Items.Count);
+                    for (int i = 0; i < list.Items.Count; i++)
+                    {
+                        list.SelectedIndex = i;
+                        Application.DoEvents();
+                        Assert.Single(menu.Controls["vContent"].Controls.Cast<Control>());
+                    }
+                });
+                LineMaster.V2.MainV2.IsWorkMode = false;
+            });
+        }
+
+        [Fact]
         public void GroupCardLinksABranchGroupToItsReserveTankGroup()
         {
             Run(() =>
