@@ -62,7 +62,7 @@ namespace LineMaster.V3
                 mTankGroupNo = TankGroupData.GetList().ToDictionary(t => t.Id, t => t.No);
                 return BranchGroupData.GetList();
             };
-            vBranch.Format = (col, v) => (col == "MainGroupId" || col == "ReserveGroupId") && mTankGroupNo.ContainsKey((int)v) ? "搅拌组" + mTankGroupNo[(int)v] : v;
+            vBranch.Format = (col, v) => col != "MainGroupId" && col != "ReserveGroupId" ? v : mTankGroupNo.ContainsKey((int)v) ? "搅拌组" + mTankGroupNo[(int)v] : (object)"无";
             vBranch.Edit = x =>
             {
                 BranchGroupModel m = (BranchGroupModel)x ?? new BranchGroupModel();
