@@ -168,9 +168,6 @@ namespace LineMaster.Tests
                     press("vSkip", "操作成功");
                     press("vStop", "操作成功");
                     Assert.True(Until(() => status() == "无", 10), "stop " + status());
-                    // AutoManager drops a tank's ended task on its next one-second pass; a job started
-                    // on the tank before that is never run.
-                    Thread.Sleep(1500);
                 });
             });
         }
