@@ -8,7 +8,6 @@ using LineMaster.V3;
 using Xunit;
 using static LineMaster.Tests.Ui;
 
-// Every fixture points the static DataManager at its own database, so the classes run one at a time.
 
 namespace LineMaster.Tests
 {

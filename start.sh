@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Starts the program with its stand-ins: the broker, the device stand-in, the platform stand-in, then LineMaster
+# (under Xvfb when there is no display). The stand-ins stop when the program exits.
+set -u
+cd "$(dirname "$0")"
+export LC_ALL=C.UTF-8 DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+bash .ci/install || exit 1
+bash stubs/hosts.sh
+bash stubs/platform-cert.sh >/dev/null
+(exec 3<>/dev/tcp/127.0.0.1/1883) 2>/dev/null || mosquitto -d
+dotnet build 001_LineMaster/LineMaster.csproj -c Release -nologo -v q || exit 1
+python3 stubs/devsim.py --ctl 5000 --main 5001 --board 5002 --v20 5003 --vlt 5004 --xk2 5005 --ind2 5006 --signal 5007 \
+  --log /tmp/line-devsim.log >/dev/null &
+dev=$!
+python3 stubs/platform.py >/dev/null &
+plat=$!
+trap 'kill $dev $plat 2>/dev/null' EXIT
+export PATH="$PWD/stubs/win:$PATH"
+exe=001_LineMaster/bin/Release/net48/LineMaster.exe
+if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe"; fi
