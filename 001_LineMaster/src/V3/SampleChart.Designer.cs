@@ -31,7 +31,9 @@ namespace LineMaster.V3
             this.vPage = new System.Windows.Forms.Label();
             this.vNext = new System.Windows.Forms.Button();
             this.vTotal = new System.Windows.Forms.Label();
-            this.vChart = new System.Windows.Forms.PictureBox();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            this.vChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             ((System.ComponentModel.ISupportInitialize)(this.vClose)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vChart)).BeginInit();
             this.SuspendLayout();
@@ -126,12 +128,14 @@ namespace LineMaster.V3
             // 
             // vChart
             // 
-            this.vChart.BackColor = System.Drawing.Color.White;
+            chartArea1.Name = "vCa";
+            this.vChart.ChartAreas.Add(chartArea1);
             this.vChart.Location = new System.Drawing.Point(10, 106);
             this.vChart.Name = "vChart";
+            series1.ChartArea = "vCa";
+            series1.Name = "vSeries";
+            this.vChart.Series.Add(series1);
             this.vChart.Size = new System.Drawing.Size(880, 484);
-            this.vChart.TabStop = false;
-            this.vChart.Paint += new System.Windows.Forms.PaintEventHandler(this.vChart_Paint);
             // 
             // SampleChart
             // 
@@ -170,6 +174,6 @@ namespace LineMaster.V3
         private System.Windows.Forms.Label vPage;
         private System.Windows.Forms.Button vNext;
         private System.Windows.Forms.Label vTotal;
-        private System.Windows.Forms.PictureBox vChart;
+        private System.Windows.Forms.DataVisualization.Charting.Chart vChart;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for System.Windows.Forms.DataVisualization (Mono's Chart is not implemented): a chart control that
-// draws each series' points as columns over a value axis, with the members FeedV2 uses.
+// draws each series' points as columns over a value axis, with the members FeedV2 and SampleChart use.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
