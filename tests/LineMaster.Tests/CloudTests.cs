@@ -9,7 +9,6 @@ using LineMaster.V2;
 using LineMaster.V3;
 using Newtonsoft.Json;
 using Xunit;
-using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -40,10 +39,9 @@ namespace LineMaster.Tests
 
         public override void Dispose()
         {
-            NetManager.Stop();
+            base.Dispose();
             mPlatform.Dispose();
             Directory.Delete(Dir, true);
-            base.Dispose();
         }
     }
 

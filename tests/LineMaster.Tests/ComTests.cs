@@ -8,7 +8,6 @@ using LineData.Models;
 using LineMaster.Controls;
 using LineMaster.V3;
 using Xunit;
-using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -38,17 +37,17 @@ namespace LineMaster.Tests
                         Keypad(Find<Label>(f, "vPort"), "15001");
                         Click(Find<Button>(f, "vSave"));
                     };
-                    OnOpen(() => Click(Find<Button>(page, "vAdd")), fill);
+                    Open(() => Click(Find<Button>(page, "vAdd")), fill);
                     var com = ComData.GetList().Single(c => c.No == 9);
                     Assert.Equal(new object[] { 2, 1, 1, "127.0.0.1", 15001 }, new object[] { com.ComType, com.DeviceBrand, com.ComStyle, com.Ip, com.Port });
-                    OnOpen<ComSave>(() => Click(Find<Button>(page, "vAdd")), f =>
+                    Open<ComSave>(() => Click(Find<Button>(page, "vAdd")), f =>
                     {
                         fill(f);
                         Assert.Equal("编号已存在", LastToast());
                     });
                     var grid = Find<DataGridView>(page, "vList");
                     Select(grid, 9);
-                    OnOpen<ComSave>(() => Click(Find<PictureBox>(page, "vEdit")), f =>
+                    Open<ComSave>(() => Click(Find<PictureBox>(page, "vEdit")), f =>
                     {
                         Assert.False(Find<ComboBox>(f, "vComType").Enabled);
                         Keypad(Find<Label>(f, "vNo"), "10");
@@ -73,11 +72,11 @@ namespace LineMaster.Tests
                 {
                     var grid = Find<DataGridView>(page, "vList");
                     Select(grid, 22);
-                    OnOpen<Form>(() => Click(Find<Button>(page, "vDelete")), box => Assert.Equal("提示", box.Text));
+                    Open<Form>(() => Click(Find<Button>(page, "vDelete")), box => Assert.Equal("提示", box.Text));
                     Select(grid, 21);
-                    OnOpen<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => { });
+                    Open<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => { });
                     Assert.Equal(2, ComData.GetList().Count(c => c.No > 20));
-                    OnOpen<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => Click(Find<Button>(ch, "vOk")));
+                    Open<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => Click(Find<Button>(ch, "vOk")));
                     Assert.Equal(new[] { 22 }, ComData.GetList().Where(c => c.No > 20).Select(c => c.No));
                     Assert.Equal(ComData.GetList().Count, grid.Rows.Count);
                 });
@@ -96,13 +95,13 @@ namespace LineMaster.Tests
             Run(() =>
             {
                 Control opener = group == "DEVICE" ? new ComV3() : group == "USER" ? (Control)new ActionCard() : new OptV3();
-                Host(opener, () => OnOpen<Form>(() => Click(Find<Control>(opener, group == "USER" ? "vUser" : group == "DEVICE" ? "vErrorLog" : "vLog")), f =>
+                Host(opener, () => Open<Form>(() => Click(Find<Control>(opener, group == "USER" ? "vUser" : group == "DEVICE" ? "vErrorLog" : "vLog")), f =>
                 {
                     Func<IList> rows = () => (IList)Find<UCDataGridView>(f, "vLog").DataSource;
                     Assert.Equal(12, rows().Count);
                     Keypad(Find<UCPagerControl2>(f, "vPage").Controls[0].Controls.OfType<Button>().Single(b => b.Text == "跳转"), "2");
                     Assert.Equal(1, rows().Count);
-                    OnOpen<Choose>(() => Click(Find<Button>(f, "vClear")), ch => Click(Find<Button>(ch, "vOk")));
+                    Open<Choose>(() => Click(Find<Button>(f, "vClear")), ch => Click(Find<Button>(ch, "vOk")));
                     Assert.Equal(0, LogData.GetCount(group));
                     Assert.Equal(0, rows().Count);
                 }));

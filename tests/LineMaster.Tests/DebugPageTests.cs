@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using LineCore;
 using LineData;
 using LineData.Models;
+using LineMeal;
 using LineMaster.V3;
 using Xunit;
-using static LineMaster.Tests.SettingsTests;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -20,15 +16,14 @@ namespace LineMaster.Tests
     /// The program's core started as Program starts it, over a line whose board and scale do not answer
     /// (imitation stands in for the weights): group 1 feeds tank 1001 and branch 1, group 2 has tank 2001.
     /// </summary>
-    public class Core : IDisposable
+    public class Core : Ui
     {
-        readonly Ui mUi = new Ui();
         public int Group1, Group2, Branch1;
 
         public Core()
         {
             int dead = Free();
-            int main = com(ComData.TYPE_MAIN, dead), scale = com(ComData.TYPE_SCALE, dead), board = com(ComData.TYPE_BRANCH, dead);
+            int main = Com(ComData.TYPE_MAIN, dead), scale = Com(ComData.TYPE_SCALE, dead), board = Com(ComData.TYPE_BRANCH, dead);
             FeedData.Import(30, 1000, "NORMAL");
             Group1 = TankGroupData.AddOne(new TankGroupModel { No = 1 });
             Group2 = TankGroupData.AddOne(new TankGroupModel { No = 2 });
@@ -48,30 +43,6 @@ namespace LineMaster.Tests
             CoreManager.Init();
             CoreManager.Run();
         }
-
-        static int Free()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        static int com(int type, int port)
-        {
-            ComData.ToAdd(new ComModel { No = 1, ComType = type, ComStyle = 1, Ip = "127.0.0.1", Port = port });
-            return ComData.GetList(type).Single().Id;
-        }
-
-        public void Dispose()
-        {
-            CoreManager.Stop();
-            mUi.Dispose();
-            // The core filled OptParser's cache; with the database gone the rebuild fails right after
-            // emptying it, so later classes find the cache as it was before the core started.
-            try { OptParser.UpdateOpts(); } catch (Exception) { }
-        }
     }
 
     public class DebugPageTests : IClassFixture<Core>
@@ -81,24 +52,6 @@ namespace LineMaster.Tests
         public DebugPageTests(Core core)
         {
             mCore = core;
-        }
-
-        static bool Until(Func<bool> ok, int seconds)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!ok() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            return ok();
-        }
-
-        /// <summary>A click on a grid cell, as the grid raises it.</summary>
-        static void ClickCell(DataGridView grid, int column, int row)
-        {
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
         [Fact]
@@ -116,10 +69,15 @@ namespace LineMaster.Tests
             });
             Assert.True(MealManager.Contexts[mCore.Group1].IsImitated);
             var now = DateTime.Now;
-            LogicApi.MealSave(new MealModel { TankGroupId = mCore.Group1, StartTime = now.Hour * 60 + now.Minute + 1, Status = 1, Scale = 3, DayCount = 3 },
+            LogicApi.MealSave(new MealModel { TankGroupId = mCore.Group1, StartTime = now.Hour * 60 + now.Minute + 2, Status = 1, Scale = 3, DayCount = 3 },
                 new List<int> { mCore.Branch1 });
             Assert.Equal("", LogicApi.MealRun(true, mCore.Group1));
-            Assert.True(Until(() => MealHistoryData.GetPage(1, 10, out int n).Count > 0, 240), "the meal did not end: " + MealManager.Contexts[mCore.Group1].Status + " " + MealManager.Contexts[mCore.Group1].TargetTime + " " + MealManager.Tasks[mCore.Group1].IsFault + " " + MealManager.Tasks[mCore.Group1].IsMeal + " " + string.Join(",", MealManager.Contexts[mCore.Group1].JobList.Select(j => j.Status)));
+            // The meal starts at its minute as planned; the test brings that start to now rather than wait for it.
+            Func<MealContext> ctx = () => MealManager.Contexts[mCore.Group1];
+            Assert.True(Until(() => ctx().Status == MealStatus.Wait), "the meal did not wait: " + ctx().Status);
+            ctx().TargetTime = DateTime.Now;
+            Assert.True(Until(() => MealHistoryData.GetPage(1, 10, out int n).Count > 0, 120), "the meal did not end: " + ctx().Status + " "
+                + MealManager.Tasks[mCore.Group1].IsFault + " " + string.Join(",", ctx().JobList.Select(j => j.Status)));
             Assert.False(MealManager.Tasks[mCore.Group1].IsFault);
             LogicApi.MealRun(false, mCore.Group1);
         }
@@ -144,11 +102,11 @@ namespace LineMaster.Tests
 
                     if (!MealManager.Tasks[mCore.Group2].IsSuspend)
                     {
-                        OnOpen<ItemSave>(() => Click(Find<Button>(page, start)), f => Click(Find<Button>(f, "vSave")));
+                        Open<ItemSave>(() => Click(Find<Button>(page, start)), f => Click(Find<Button>(f, "vSave")));
                         Assert.Equal("请暂停分餐", LastToast());
                         Assert.Equal("", LogicApi.MealSuspend(mCore.Group2));
                     }
-                    OnOpen<ItemSave>(() => Click(Find<Button>(page, start)), f =>
+                    Open<ItemSave>(() => Click(Find<Button>(page, start)), f =>
                     {
                         if (start == "vCleanPipe") Keypad(Find<Label>(f, "OneWeight"), "1");
                         else

@@ -8,7 +8,6 @@ using LineData;
 using LineData.Models;
 using LineMaster.V3;
 using Xunit;
-using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -18,7 +17,7 @@ namespace LineMaster.Tests
     /// </summary>
     public class Devices : Ui
     {
-        public readonly int Ctl = StandIn.Free(), Main = StandIn.Free(), Board = StandIn.Free(), V20 = StandIn.Free(), Xk2 = StandIn.Free(), Signal = StandIn.Free();
+        public readonly int Ctl = Free(), Main = Free(), Board = Free(), V20 = Free(), Xk2 = Free(), Signal = Free();
         public readonly StandIn Sim;
 
         public Devices()
@@ -26,12 +25,8 @@ namespace LineMaster.Tests
             Sim = new StandIn("devsim.py", string.Format("--ctl {0} --main {1} --board {2} --v20 {3} --xk2 {4} --signal {5} --weight {4}=123.45 --weight {5}:3=12.5 --level {1}=5",
                 Ctl, Main, Board, V20, Xk2, Signal));
             int[] ports = { Main, Board, V20, Xk2, Signal };
-            for (int type = 0; type < 5; type++)
-            {
-                ComData.ToAdd(new ComModel { No = type + 1, ComType = type, ComStyle = 1, Ip = "127.0.0.1", Port = ports[type] });
-            }
+            for (int type = 0; type < 5; type++) Com(type, ports[type], type + 1);
             TowerData.ToAdd(new TowerModel { No = 1, SignalId = Id(4), Addr = 3 });
-            DeviceManager.ChangeCom();
             DeviceManager.Run();
         }
 
@@ -54,9 +49,8 @@ namespace LineMaster.Tests
 
         public override void Dispose()
         {
-            DeviceManager.Stop();
-            Sim.Dispose();
             base.Dispose();
+            Sim.Dispose();
         }
     }
 
@@ -76,7 +70,7 @@ namespace LineMaster.Tests
             Run(() =>
             {
                 var page = new ComV3();
-                Host(page, () => OnOpen(() => Call(page, "vList_CellContentClick", Find<DataGridView>(page, "vList"), new DataGridViewCellEventArgs(3, comType)), steps));
+                Host(page, () => Open(() => ClickCell(Find<DataGridView>(page, "vList"), 3, comType), steps));
             });
         }
 
@@ -122,7 +116,7 @@ namespace LineMaster.Tests
                 Click(Find<Button>(f, "vHighLow"));
                 var main = DeviceManager.Mains[d.Id(0)];
                 Assert.True(main.AHigh && main.BHigh && !main.ALow && !main.BLow);
-                OnOpen<LogDetail>(() => Click(Find<Button>(f, "vLogDetail")), l => Assert.Contains("打开阀：5", Find<TextBox>(l, "vLog").Text));
+                Open<LogDetail>(() => Click(Find<Button>(f, "vLogDetail")), l => Assert.Contains("打开阀：5", Find<TextBox>(l, "vLog").Text));
             });
         }
 
@@ -142,7 +136,8 @@ namespace LineMaster.Tests
                 Click(Find<Button>(f, "vStatus"));
                 Assert.Contains("在线", Find<RichTextBox>(f, "vLog").Text);
                 Click(Find<Button>(f, "vNotify"));
-                Assert.Contains("set address 258", d.Ask("log " + d.Board));
+                // The new address is sent without a reply, so the stand-in logs it a moment later.
+                Assert.True(Until(() => d.Ask("log " + d.Board).Contains("set address 258")));
             });
         }
 
@@ -156,7 +151,7 @@ namespace LineMaster.Tests
                 Assert.Equal("25.0", d.Ask("speed " + d.V20));
                 Click(Find<Button>(f, "vStop"));
                 Assert.Equal("0.0", d.Ask("speed " + d.V20));
-                OnOpen<LogDetail>(() => Click(Find<Button>(f, "vLogDetail")), l => Assert.Contains("运行成功", Find<TextBox>(l, "vLog").Text));
+                Open<LogDetail>(() => Click(Find<Button>(f, "vLogDetail")), l => Assert.Contains("运行成功", Find<TextBox>(l, "vLog").Text));
             });
         }
 

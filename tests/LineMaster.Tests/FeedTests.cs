@@ -6,7 +6,6 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
-using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -29,7 +28,7 @@ namespace LineMaster.Tests
                     Assert.Equal(1234, FeedData.GetWeigh(list[2].Day));
                     Assert.Equal(1234, grid.Rows[2].Cells[1].Value);
                     Assert.Equal(1234, Find<System.Windows.Forms.DataVisualization.Charting.Chart>(page, "vChart").Series[0].Points[2].YValues[0]);
-                    OnOpen<Choose>(() => Click(Find<Button>(page, "vDefault")), ch => Click(Find<Button>(ch, "vOk")));
+                    Open<Choose>(() => Click(Find<Button>(page, "vDefault")), ch => Click(Find<Button>(ch, "vOk")));
                     Assert.Equal(list[2].Weight, FeedData.GetWeigh(list[2].Day));
                 });
             });

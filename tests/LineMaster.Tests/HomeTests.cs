@@ -9,7 +9,6 @@ using LineMaster.Controls;
 using LineMaster.V3;
 using LineMeal;
 using Xunit;
-using static LineMaster.Tests.Farm;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -63,22 +62,27 @@ namespace LineMaster.Tests
         }
 
         [Fact]
-        public void MealCardTurnsTheGroupMealOnAndOffAndPausesIt()
+        public void MealCardTurnsTheGroupMealOnAndOffAfterTheConfirmAndPausesIt()
         {
             Home((page, top) =>
             {
                 var task = MealManager.Tasks[F.Group];
-                Open<MealFunc>(Find<PictureBox>(top.OfType<MealCard>().Single(), "vFunc"), func =>
+                Open<MealFunc>(() => Click(Find<PictureBox>(top.OfType<MealCard>().Single(), "vFunc")), func =>
                 {
+                    Assert.Equal("分餐1", Find<Label>(func, "vTitle").Text);
                     var run = Find<CheckButton>(func, "vMealRun");
-                    Open<Choose>(run, ch => Find<Button>(ch, "vOk").PerformClick());
-                    Assert.True(task.IsMeal);
+                    Open<Choose>(() => Click(run), ch => { });
+                    Assert.False(task.IsMeal);
+                    Open<Choose>(() => Click(run), ch => Click(Find<Button>(ch, "vOk")));
+                    Assert.True(task.IsMeal && TankGroupData.GetList().Single().IsMeal);
+                    Assert.True(Until(() => Find<Label>(func, "vMealRunStatus").Text == "开启"));
                     Click(Find<Button>(func, "vMealSuspend"));
                     Assert.True(task.IsSuspend);
+                    Assert.True(Until(() => Find<Button>(func, "vMealSuspend").Text == "继续"));
                     Click(Find<Button>(func, "vMealSuspend"));
                     Assert.False(task.IsSuspend);
-                    Open<Choose>(run, ch => Find<Button>(ch, "vOk").PerformClick());
-                    Assert.False(task.IsMeal);
+                    Open<Choose>(() => Click(run), ch => Click(Find<Button>(ch, "vOk")));
+                    Assert.False(task.IsMeal || TankGroupData.GetList().Single().IsMeal);
                 });
             });
         }
@@ -90,7 +94,7 @@ namespace LineMaster.Tests
             {
                 var task = MealManager.Tasks[F.Group];
                 var ctx = MealManager.Contexts[F.Group];
-                Open<TankFunc>(Find<PictureBox>(top.OfType<TankCard>().Single(), "vFunc"), tf =>
+                Open<TankFunc>(() => Click(Find<PictureBox>(top.OfType<TankCard>().Single(), "vFunc")), tf =>
                 {
                     Func<string, Button> button = name => Find<Button>(tf, name);
                     task.IsMeal = true;
@@ -99,9 +103,9 @@ namespace LineMaster.Tests
                     ctx.Jobs[F.Tank].Run();
                     Assert.True(ctx.Jobs[F.Tank].IsSuspend);
                     Click(button("vSkip"));
-                    Assert.True(Toasted("先继续任务"));
+                    Assert.Equal("先继续任务", LastToast());
                     Click(button("vSupply"));
-                    Assert.True(Toasted("该状态不支持补水"));
+                    Assert.Equal("该状态不支持补水", LastToast());
                     Click(button("vSuspend"));
                     Assert.False(ctx.Jobs[F.Tank].IsSuspend);
 
@@ -132,7 +136,7 @@ namespace LineMaster.Tests
                 Assert.Contains(LogData.GetPage("USER", 1, 10), l => l.Text == "打开搅拌[发酵罐1]");
                 // A tank's stirrer is a manual stir, refused while the group meal is neither paused nor feeding.
                 Click(Find<Button>(top.OfType<TankCard2>().Single(), "vStir"));
-                Assert.True(Toasted("先暂停分餐！"));
+                Assert.Equal("先暂停分餐！", LastToast());
             });
         }
 
@@ -151,17 +155,24 @@ namespace LineMaster.Tests
         }
 
         [Fact]
-        public void FieldTileEditsTheHeadCount()
+        public void FieldTileEditsTheHeadCountAndAdjustmentOfAFeedOutlet()
         {
+            int perHead = FeedData.GetWeigh(10);
             Home((page, top) =>
             {
-                var item = page.Controls["vBranch"].Controls.OfType<BranchCard>().Single().Controls.Find("vDetail", false)[0].Controls.OfType<BranchItem>().First();
-                Open<Field>(Find<Label>(item, "vNum"), field =>
+                var item = page.Controls["vBranch"].Controls.OfType<BranchCard>().Single().Controls.Find("vDetail", false)[0].Controls.OfType<BranchItem>().Last();
+                Open<Field>(() => Click(Find<Label>(item, "vNum")), field =>
                 {
+                    Assert.Equal("料口2", Find<Label>(field, "vPort").Text);
+                    Assert.Equal(perHead * 6 + "克", Find<Label>(field, "vWeight").Text);
                     Keypad(Find<Label>(field, "vNum"), "8");
-                    Find<Button>(field, "vSave").PerformClick();
+                    Keypad(Find<Label>(field, "vGap"), "50");
+                    Assert.Equal(perHead * 8 + 50 + "克", Find<Label>(field, "vWeight").Text);
+                    Click(Find<CheckButton>(field, "vOneGap"));
+                    Click(Find<Button>(field, "vSave"));
                 });
-                Assert.Equal(8, BranchData.GetList(null).Single().FieldList[0].Num);
+                var saved = BranchData.GetList(null).Single().FieldList[1];
+                Assert.Equal(new object[] { 8, 50, true }, new object[] { saved.Num, saved.GapWeight, saved.OneGap });
                 Assert.Equal("8头", Find<Label>(item, "vNum").Text);
             });
         }

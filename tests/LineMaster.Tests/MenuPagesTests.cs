@@ -13,7 +13,6 @@ using LineMaster.V2;
 using LineMaster.V3;
 using LineMeal;
 using Xunit;
-using static LineMaster.Tests.Farm;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -59,7 +58,7 @@ namespace LineMaster.Tests
                 Click(Find<Button>(page, "vSave"));
                 Assert.Equal(12, MealData.GetList(F.Group).Single().Stir);
 
-                Open<Choose>(Find<Button>(page, "vDelete"), ch => Find<Button>(ch, "vOk").PerformClick());
+                Open<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => Find<Button>(ch, "vOk").PerformClick());
                 Assert.Empty(MealData.GetList(F.Group));
             });
         }
@@ -97,13 +96,13 @@ namespace LineMaster.Tests
                 pager.GoPage = 2;
                 Assert.Equal(count - 12, ((IList)list.DataSource).Count);
 
-                Open<Export>(Find<Button>(page, "vExport"), ex => Assert.Equal(DateTime.Today, Find<UCDatePickerExt>(ex, "vEndDate").CurrentTime));
-                Open<MealUp>(Find<Button>(page, "vUp"), up => Click(Find<Button>(up, "vStart")));
+                Open<Export>(() => Click(Find<Button>(page, "vExport")), ex => Assert.Equal(DateTime.Today, Find<UCDatePickerExt>(ex, "vEndDate").CurrentTime));
+                Open<MealUp>(() => Click(Find<Button>(page, "vUp")), up => Click(Find<Button>(up, "vStart")));
                 // The first request is queued for the cloud client, so a second one is refused.
-                Open<MealUp>(Find<Button>(page, "vUp"), up =>
+                Open<MealUp>(() => Click(Find<Button>(page, "vUp")), up =>
                 {
                     Click(Find<Button>(up, "vStart"));
-                    Assert.True(Toasted("正在同步"));
+                    Assert.Equal("正在同步", LastToast());
                 });
                 typeof(NetManager).GetField("mIsMealUp", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             });
@@ -121,12 +120,14 @@ namespace LineMaster.Tests
                 Assert.Equal(3, Find<FlowLayoutPanel>(Find<DosingCard>(page, "vDosing"), "vDetail").Controls.OfType<LogItem>().Count());
                 var meals = Find<MealDataCard>(page, "vMealData");
                 Assert.Single(Find<FlowLayoutPanel>(meals, "vDetail").Controls.OfType<MealDataItem>());
-                MealManager.Tasks[F.Group].IsMeal = true;
-                Open<MealDataDetail>(Find<PictureBox>(meals, "vMore"), d =>
+                Open<MealDataDetail>(() => Click(Find<PictureBox>(meals, "vMore")), d =>
                 {
-                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(Find<DataGridView>(d, "vList"), new object[] { new DataGridViewCellEventArgs(3, 0) });
-                    Assert.True(Toasted("已恢复！"));
+                    Action restore = () => ClickCell(Find<DataGridView>(d, "vList"), 3, 0);
+                    restore();
+                    Assert.Equal("分餐打开才能恢复！", LastToast());
+                    MealManager.Tasks[F.Group].IsMeal = true;
+                    restore();
+                    Assert.Equal("已恢复！", LastToast());
                 });
                 MealManager.Tasks[F.Group].IsMeal = false;
                 Assert.Equal(480, ctx.CurrentMeal.StartTime);

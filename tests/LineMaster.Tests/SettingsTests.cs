@@ -8,44 +8,10 @@ using LineMaster.V3;
 using Xunit;
 using static LineMaster.Tests.Ui;
 
-// Every fixture points the static DataManager at its own database, so the classes run one at a time.
-
 namespace LineMaster.Tests
 {
     public class SettingsTests : IClassFixture<Ui>
     {
-        /// <summary>Runs the opener; once a T is up, runs the steps on it, then closes it if still open.</summary>
-        public static void OnOpen<T>(Action opener, Action<T> steps) where T : Form
-        {
-            Exception error = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                try { steps(f); } catch (Exception ex) { error = ex; }
-                if (!f.IsDisposed) f.Close();
-            };
-            timer.Start();
-            opener();
-            timer.Dispose();
-            if (error != null) throw new Exception("dialog steps failed", error);
-        }
-
-        public static string LastToast()
-        {
-            return Application.OpenForms.OfType<LineUI.XForm.ToastForm>().Last().Controls.OfType<Label>().First().Text;
-        }
-
-        public static void Host(Control page, Action steps)
-        {
-            var host = new Form { Size = new System.Drawing.Size(1000, 900) };
-            page.Dock = DockStyle.Fill;
-            host.Controls.Add(page);
-            Show(host, steps);
-        }
-
         static void Select(ComboBox box, string text)
         {
             box.SelectedIndex = box.Items.IndexOf(text);
@@ -56,7 +22,7 @@ namespace LineMaster.Tests
         {
             int before = page.Source().Count;
             Func<ItemSave, Button> save = f => Find<Button>(f, "vSave");
-            OnOpen<ItemSave>(() => Click(Find<Button>(page, "vAdd")), f =>
+            Open<ItemSave>(() => Click(Find<Button>(page, "vAdd")), f =>
             {
                 fill?.Invoke(f);
                 if (!autoNo)
@@ -69,7 +35,7 @@ namespace LineMaster.Tests
                 Assert.Equal("保存成功", LastToast());
             });
             Assert.Equal(before + 1, page.Source().Count);
-            OnOpen<ItemSave>(() => Click(Find<Button>(page, "vAdd")), f =>
+            Open<ItemSave>(() => Click(Find<Button>(page, "vAdd")), f =>
             {
                 fill?.Invoke(f);
                 Keypad(Find<Label>(f, "No"), "7");
@@ -79,13 +45,13 @@ namespace LineMaster.Tests
             var grid = Find<DataGridView>(page, "vList");
             Func<int, int> row = no => Enumerable.Range(0, grid.Rows.Count).Single(i => Equals(grid.Rows[i].DataBoundItem.GetType().GetProperty("No").GetValue(grid.Rows[i].DataBoundItem), no));
             grid.CurrentCell = grid.Rows[row(7)].Cells[0];
-            OnOpen<ItemSave>(() => Click(Find<Button>(page, "vEdit")), f =>
+            Open<ItemSave>(() => Click(Find<Button>(page, "vEdit")), f =>
             {
                 Keypad(Find<Label>(f, "No"), "8");
                 Click(save(f));
             });
             grid.CurrentCell = grid.Rows[row(8)].Cells[0];
-            OnOpen<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => Click(Find<Button>(ch, "vOk")));
+            Open<Choose>(() => Click(Find<Button>(page, "vDelete")), ch => Click(Find<Button>(ch, "vOk")));
             Assert.Equal(before, page.Source().Count);
         }
 
@@ -170,7 +136,7 @@ namespace LineMaster.Tests
 
                     var grid = Find<DataGridView>(page, "vList");
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.Equals("分路93") && r.Cells[1].FormattedValue.Equals("分路组94")).Cells[0];
-                    OnOpen<ItemSave>(() => Click(Find<Button>(page, "vEdit")), f =>
+                    Open<ItemSave>(() => Click(Find<Button>(page, "vEdit")), f =>
                     {
                         Keypad(Find<Label>(f, "MainInPort"), "5");
                         Click(Find<Button>(f, "vSave"));
@@ -194,7 +160,7 @@ namespace LineMaster.Tests
                 for (int i = 0; i < 3; i++) SampleData.Add(0, 1, 10 + i, "重量数据");
                 SampleData.Add(0, 2, 99, "重量数据");
                 var card = new SampleCard();
-                Host(card, () => OnOpen<SampleChart>(() => Click(Find<Control>(card, "vChart")), c =>
+                Host(card, () => Open<SampleChart>(() => Click(Find<Control>(card, "vChart")), c =>
                 {
                     c.Refresh();
                     Assert.Equal("共3条", Find<Label>(c, "vTotal").Text);

@@ -9,30 +9,12 @@ using LineMaster.Controls;
 using LineMaster.V3;
 using NPOI.XSSF.UserModel;
 using Xunit;
-using static LineMaster.Tests.Screens;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
     public class SystemTests : IClassFixture<Ui>
     {
-        [Fact]
-        public void ParamV3SavesTheSupplySpeedAndAlarm()
-        {
-            Run(() =>
-            {
-                var page = new ParamV3();
-                Host(page, () =>
-                {
-                    Keypad(Find<Label>(page, "vSupplySpeed"), "42");
-                    Keypad(Find<Label>(page, "vSupplyAlarm"), "77");
-                    Click(Find<Button>(page, "vSave"));
-                });
-            });
-            Assert.Equal("42", ConfigData.GetOne("SUPPLY_SPEED"));
-            Assert.Equal("77", ConfigData.GetOne("ALARM_SUPPLY"));
-        }
-
         [Fact]
         public void OptV3SwitchesManualReordersStepsAndSetsDelays()
         {
