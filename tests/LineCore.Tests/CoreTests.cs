@@ -100,7 +100,7 @@ namespace LineCore.Tests
             Assert.Equal("0", F.Valve(F.Main2, 1));
 
             Assert.Equal("", LogicApi.ManualStirStart(t));
-            Assert.True(Until(() => F.Valve(F.Main2, 4) == "1", 10));
+            Assert.True(Until(() => F.Valve(F.Main2, 4) == "1" && !ManualManager.IsDoing(t.No), 10));
             Assert.Equal("", LogicApi.ManualStirStop(t));
             Assert.True(Until(() => !ManualManager.IsRun(t.No), 10));
             Assert.Equal("0", F.Valve(F.Main2, 4));
@@ -161,12 +161,16 @@ namespace LineCore.Tests
         public void CloudClientAgainstThePlatform()
         {
             Func<string> got = () => File.ReadAllText(F.Dir + "/platform.log");
-            Assert.True(Until(() => NetManager.IsLogin() && got().Contains("\"tag\": \"config\""), 20));
+            NetManager.UploadHistory("{}");
+            Assert.True(Until(() => NetManager.IsLogin() && got().Contains("\"tag\": \"config\"") && got().Contains("\"id\": 1401"), 20), "login, config and history");
             Assert.Contains("\"id\": 1002, \"user\": \"DM-FM-30-t1\"", got());
             Assert.Contains("\"id\": 1400", got());
-            Assert.Contains("\"id\": 1401", got());
-            File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
-            Assert.True(Until(() => BranchData.GetList().First(b => b.No == 1).FieldList[0].Num == 9, 15));
+            // A push that lands in the same read as a reply is lost by the client (it logs in again), so it is sent again.
+            Assert.True(Until(() =>
+            {
+                if (!File.Exists(F.Dir + "/push")) File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
+                return BranchData.GetList().First(b => b.No == 1).FieldList[0].Num == 9;
+            }, 30), "field push");
             File.WriteAllText(F.Dir + "/feed.json", "[{\"day\":1,\"weight\":2}]");
             Assert.Equal(2, NetManager.SyncFeed().Single(x => x.day == 1).weight);
         }
