@@ -10,7 +10,8 @@ DIR/platform.log: one JSON line per thing received or pushed, e.g. {"id":1002,"u
 {"id":1402,"tag":"branch","data":".."}, {"id":1400,"data":".."}, {"http":"feed","account":..,"password":..},
 {"push":1700,"branchNo":1,"no":2,"num":3,"weight":40}.
 Lines "BranchNo No Num Weight" written to DIR/push are sent as LINE3_FIELD (1700) FieldData frames, one at a
-time, while the client is idle (>= 150 ms after the last reply); the file is taken away when read.
+time, while the client is idle (>= 150 ms after the last reply) and >= 1 s after the last push (the client
+polls every 0.6 s with one Receive, so two frames in one read would both be lost); the file is taken away when read.
 Usage: platform.py [--dir DIR (/tmp/line-platform)] [--port 8699] [--https 443, 0 = off]; prints "ready" once
 listening. The certificate comes from stubs/platform-cert.sh (run here when missing).
 """
@@ -82,19 +83,19 @@ def next_push():
 
 
 def client(conn):
-    buf, last = b'', time.time()
+    buf, last, pushed = b'', time.time(), 0
     conn.settimeout(0.05)
     with conn:
         while True:
             try:
                 data = conn.recv(65536)
             except socket.timeout:
-                if time.time() - last >= 0.15:
+                if time.time() - last >= 0.15 and time.time() - pushed >= 1:
                     p = next_push()
                     if p:
                         conn.sendall(frame(1700, message(*p)))
                         record(push=1700, **dict(zip(('branchNo', 'no', 'num', 'weight'), p)))
-                        last = time.time()
+                        last = pushed = time.time()
                 continue
             except OSError:
                 return

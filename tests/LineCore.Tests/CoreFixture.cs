@@ -11,8 +11,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Xunit.Abstractions;
-using Xunit.Sdk;
 
 namespace LineCore.Tests
 {
@@ -84,8 +82,14 @@ namespace LineCore.Tests
 
             CoreManager.Init();
             CoreManager.InitZenvovan();
-            CoreManager.Run();
             ServerManager.Start();
+            Start();
+        }
+
+        /// <summary>Runs the core (again after LogicApi.MainRestart stopped it) and imitates group 1 and the auto jobs.</summary>
+        public void Start()
+        {
+            CoreManager.Run();
             Until(() => DeviceManager.Mains.Count == 2 && MealManager.Contexts.Count == 2, 10);
             Thread.Sleep(3500);
             MealManager.Contexts[Group1].IsImitated = true;
@@ -151,10 +155,10 @@ namespace LineCore.Tests
             return File.ReadAllText(Dir + "/dev.log");
         }
 
-        /// <summary>True once the stand-in was asked to "open"/"close" valve num at addr of device kind:port.</summary>
-        public bool Sent(string kind, int port, string act, int addr, int num)
+        /// <summary>True once the stand-in was asked to "open"/"close" valve num at addr of device kind:port (in log, else all it was asked).</summary>
+        public bool Sent(string kind, int port, string act, int addr, int num, string log = null)
         {
-            return DeviceLog().Contains(string.Format("{0}:{1} {2} {3} valve {4}\n", kind, port, act, addr, num));
+            return (log ?? DeviceLog()).Contains(string.Format("{0}:{1} {2} {3} valve {4}\n", kind, port, act, addr, num));
         }
 
         /// <summary>One line to the stand-in's control port (e.g. "valve PORT ADDR NUM" gives 1 or 0), its answer back.</summary>
@@ -190,15 +194,6 @@ namespace LineCore.Tests
                 p.WaitForExit(3000);
             }
             Directory.Delete(Dir, true);
-        }
-    }
-
-    /// <summary>Runs a class's tests in the order they are written.</summary>
-    public class WrittenOrder : ITestCaseOrderer
-    {
-        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
-        {
-            return testCases.OrderBy(t => t.TestMethod.Method.ToRuntimeMethod().MetadataToken);
         }
     }
 }

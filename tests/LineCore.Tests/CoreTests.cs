@@ -14,8 +14,7 @@ using static LineCore.Tests.CoreFixture;
 
 namespace LineCore.Tests
 {
-    /// <summary>The jobs that must work from the core's start, in the order written (MainRestart stops the core).</summary>
-    [TestCaseOrderer("LineCore.Tests.WrittenOrder", "LineCore.Tests")]
+    /// <summary>The jobs that must work from the core's start, each in any order (MainRestart runs the core again).</summary>
     public class CoreTests : IClassFixture<CoreFixture>
     {
         readonly CoreFixture F;
@@ -27,35 +26,43 @@ namespace LineCore.Tests
 
         int histories()
         {
-            return MealHistoryData.GetByDate(DateTime.Today, DateTime.Today.AddDays(1), new List<int> { F.Group1 }).Count;
+            return MealHistoryData.GetByDate(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), new List<int> { F.Group1 }).Count;
         }
 
         [Fact]
         public void ScheduledMealRunsToItsEndInImitation()
         {
-            var now = DateTime.Now;
-            F.Meal.StartTime = now.Hour * 60 + now.Minute + 1;
+            // No meal can start later today from 23:58 on: such a run waits for midnight first.
+            Assert.True(Until(() => DateTime.Now.Hour * 60 + DateTime.Now.Minute < 1438, 130));
+            int n = histories(), alarms = LogData.GetCount(LogData.GROUP_ALARM), from = F.DeviceLog().Length;
+            F.Meal.StartTime = DateTime.Now.Hour * 60 + DateTime.Now.Minute + 2;
             LogicApi.MealSave(F.Meal, new List<int> { F.Branch1, F.Branch2 });
             F.Suspend(F.Group1, false);
-            Assert.True(Until(() => histories() == 1, 200));
+            // It waits for its minute as planned; the test brings that start to now.
+            Func<MealContext> ctx = () => MealManager.Contexts[F.Group1];
+            Assert.True(Until(() => ctx().Status == MealStatus.Wait && ctx().CurrentMeal.StartTime == F.Meal.StartTime, 20));
+            ctx().TargetTime = DateTime.Now;
+            Assert.True(Until(() => histories() == n + 1, 150));
+            Func<string> log = () => F.DeviceLog().Substring(from);
             // WATER, CHARGE, REFLUX, STIR, CLEAN on the tank's main board; the group's In valve for OUT, PUSH, DRAIN
             foreach (var v in new[] { 1, 2, 3, 4, 8, 10 })
             {
-                Assert.True(F.Sent("main", F.Main1, "open", 2560, v) && F.Sent("main", F.Main1, "close", 2560, v), "main valve " + v);
+                Assert.True(F.Sent("main", F.Main1, "open", 2560, v, log()) && F.Sent("main", F.Main1, "close", 2560, v, log()), "main valve " + v);
             }
             // fields (OUT), drain (DRAIN) on both branches, out and end of the second one (PUSH)
             foreach (var v in new[] { 13, 16, 17, 22, 23, 24, 26, 27 })
             {
-                Assert.True(F.Sent("board", F.Board, "open", v / 10, v % 10) && F.Sent("board", F.Board, "close", v / 10, v % 10), "board valve " + v);
+                Assert.True(F.Sent("board", F.Board, "open", v / 10, v % 10, log()) && F.Sent("board", F.Board, "close", v / 10, v % 10, log()), "board valve " + v);
             }
-            Assert.Contains(string.Format("v20:{0} write stw 0x047f", F.V20a), F.DeviceLog());
-            Assert.Equal(0, LogData.GetCount(LogData.GROUP_ALARM));
+            Assert.Contains(string.Format("v20:{0} write stw 0x047f", F.V20a), log());
+            Assert.Equal(alarms, LogData.GetCount(LogData.GROUP_ALARM));
         }
 
         [Fact]
         public void PauseSkipTopUpAndRenew()
         {
-            int g = F.Group1;
+            int g = F.Group1, n = histories();
+            F.Suspend(g, false);
             var meal = MealData.GetList(g)[0];
             meal.Stir = 10;
             MealDataData.ToAdd(g, JsonConvert.SerializeObject(new MealContext { CurrentMeal = meal }));
@@ -79,13 +86,14 @@ namespace LineCore.Tests
             Assert.True(Until(() => job().Status == TankStatus.Mix && job().CanSkip, 30));
             Assert.Equal("", LogicApi.TankSkip(t.No, t.Id, g));
             Assert.True(Until(() => job().Status == TankStatus.Out, 10));
-            Assert.True(Until(() => histories() == 2, 120));
+            Assert.True(Until(() => histories() == n + 1, 120));
         }
 
         [Fact]
         public void ManualOperationAndStir()
         {
             var t = F.Tank2;
+            int logs = LogData.GetCount(LogData.GROUP_MANUAL);
             F.Suspend(F.Group2, true);
             var water = new KeyValuePair<string, string>(OptGroup.Water.Name, OptGroup.Water.Code);
             var branches = BranchData.GetList(new List<int> { F.Group2 });
@@ -104,7 +112,7 @@ namespace LineCore.Tests
             Assert.Equal("", LogicApi.ManualStirStop(t));
             Assert.True(Until(() => !ManualManager.IsRun(t.No), 10));
             Assert.Equal("0", F.Valve(F.Main2, 4));
-            Assert.Equal(4, LogData.GetCount(LogData.GROUP_MANUAL));
+            Assert.Equal(logs + 4, LogData.GetCount(LogData.GROUP_MANUAL));
         }
 
         [Fact]
@@ -165,10 +173,16 @@ namespace LineCore.Tests
             Assert.True(Until(() => NetManager.IsLogin() && got().Contains("\"tag\": \"config\"") && got().Contains("\"id\": 1401"), 20), "login, config and history");
             Assert.Contains("\"id\": 1002, \"user\": \"DM-FM-30-t1\"", got());
             Assert.Contains("\"id\": 1400", got());
-            // A push that lands in the same read as a reply is lost by the client (it logs in again), so it is sent again.
+            // A push that lands in the same read as a reply is lost by the client (it logs in again), so it is sent
+            // again after 3 s; sooner, the pushes pile up and each read holds several, all lost.
+            var sent = DateTime.MinValue;
             Assert.True(Until(() =>
             {
-                if (!File.Exists(F.Dir + "/push")) File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
+                if (DateTime.Now > sent.AddSeconds(3))
+                {
+                    File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
+                    sent = DateTime.Now;
+                }
                 return BranchData.GetList().First(b => b.No == 1).FieldList[0].Num == 9;
             }, 30), "field push");
             File.WriteAllText(F.Dir + "/feed.json", "[{\"day\":1,\"weight\":2}]");
@@ -194,6 +208,10 @@ namespace LineCore.Tests
             LogicApi.MainRestart();
             Assert.True(Until(() => File.Exists(F.Dir + "/stubs.log") && File.ReadAllText(F.Dir + "/stubs.log").Contains("cmd.exe /C shutdown -r -t 0"), 10));
             Assert.Equal("True", ConfigData.GetOne("RESTART_MAIN"));
+            // The stand-in restarts nothing: the core is run again as after a reboot, its devices and meal tasks rebuilt.
+            DeviceManager.ChangeCom();
+            MealManager.Init();
+            F.Start();
         }
     }
 }
