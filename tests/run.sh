@@ -14,7 +14,8 @@ out=$(mktemp -d)
 rc=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || rc=1
+  # a fresh HOME: Mono's file dialogs start in the last folder they recorded in ~/.mono
+  HOME=$(mktemp -d) timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || rc=1
   [ -s "$out/$name.xml" ] || echo '<assemblies><assembly failed="1"/></assemblies>' > "$out/$name.xml"
 done
 python3 - "$out" <<'PY'
