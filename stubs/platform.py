@@ -9,13 +9,12 @@ DIR/feed.json ([{"day":1,"weight":2},...]), {"code":1,"data":null} while there i
 DIR/platform.log: one JSON line per thing received or pushed, e.g. {"id":1002,"user":..,"password":..},
 {"id":1402,"tag":"branch","data":".."}, {"id":1400,"data":".."}, {"http":"feed","account":..,"password":..},
 {"push":1700,"branchNo":1,"no":2,"num":3,"weight":40}.
-Lines "BranchNo No Num Weight" written to DIR/push are sent as LINE3_FIELD (1700) FieldData frames, one at a
-time, while the client is idle (>= 150 ms after the last reply) and >= 1 s after the last push (the client
-polls every 0.6 s with one Receive, so two frames in one read would both be lost); the file is taken away when read.
+Lines "BranchNo No Num Weight" written to DIR/push are sent as LINE3_FIELD (1700) FieldData frames as they come,
+all that are waiting in one send; the file is taken away when read.
 Usage: platform.py [--dir DIR (/tmp/line-platform)] [--port 8699] [--https 443, 0 = off]; prints "ready" once
 listening. The certificate comes from stubs/platform-cert.sh (run here when missing).
 """
-import argparse, collections, json, os, socket, ssl, struct, subprocess, threading, time
+import argparse, collections, json, os, socket, ssl, struct, subprocess, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs
 
@@ -73,29 +72,30 @@ def frame(msg_id, body):
     return struct.pack('<ii', len(body), msg_id) + body
 
 
-def next_push():
+def take_pushes():
     with lock:
         if os.path.exists(PUSH):
             with open(PUSH) as f:
                 pushes.extend([int(x) for x in line.split()] for line in f if len(line.split()) == 4)
             os.remove(PUSH)
-        return pushes.popleft() if pushes else None
+        taken = list(pushes)
+        pushes.clear()
+        return taken
 
 
 def client(conn):
-    buf, last, pushed = b'', time.time(), 0
+    buf = b''
     conn.settimeout(0.05)
     with conn:
         while True:
             try:
                 data = conn.recv(65536)
             except socket.timeout:
-                if time.time() - last >= 0.15 and time.time() - pushed >= 1:
-                    p = next_push()
-                    if p:
-                        conn.sendall(frame(1700, message(*p)))
+                taken = take_pushes()
+                if taken:
+                    conn.sendall(b''.join(frame(1700, message(*p)) for p in taken))
+                    for p in taken:
                         record(push=1700, **dict(zip(('branchNo', 'no', 'num', 'weight'), p)))
-                        last = pushed = time.time()
                 continue
             except OSError:
                 return
@@ -109,7 +109,6 @@ def client(conn):
                 f, buf = fields(buf[8:8 + n]), buf[8 + n:]
                 record(id=msg_id, **{k: f.get(i, '') for i, k in enumerate(NAMES.get(msg_id, ('data',)), 1)})
                 conn.sendall(frame(msg_id, message(0)))
-                last = time.time()
 
 
 class Api(BaseHTTPRequestHandler):

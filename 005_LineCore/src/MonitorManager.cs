@@ -7,7 +7,7 @@ namespace LineCore
 {
     /// <summary>
     /// 监控：按保存的状态保持料塔出料阀、回水罐和加药罐搅拌阀。
-    /// Keep方法按状态开或关；监控线程只补开状态为开而设备记录为关的阀门（如设备重建或全部停止之后）。
+    /// Keep方法按状态开或关；监控线程对状态为开的阀门重发打开（如主板断电自行关阀之后）。
     /// </summary>
     public class MonitorManager
     {
@@ -110,7 +110,7 @@ namespace LineCore
         }
 
         /// <summary>
-        /// 状态非0打开，0关闭；isOpenOnly时只打开记录为关的阀门
+        /// 状态非0打开，0关闭；isOpenOnly时只打开
         /// </summary>
         private static void keep(int mainId, uint num, int status, bool isOpenOnly)
         {
@@ -119,7 +119,7 @@ namespace LineCore
                 return;
             }
             var main = DeviceManager.Mains[mainId];
-            if (status != 0 && (!isOpenOnly || main.GetValveStatus((ushort)num) == ValveCmd.ValveParam.Close))
+            if (status != 0)
             {
                 main.OpenValve((ushort)num);
             }

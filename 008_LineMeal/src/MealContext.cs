@@ -157,7 +157,7 @@ namespace LineMeal
         }
 
         /// <summary>
-        /// 计算本餐计划:每个料口的料量,分路按顺序分批,批次轮流分给各罐
+        /// 计算本餐计划:每个料口的料量,分路按顺序分批(罐体出料一条分路一批),批次轮流分给各罐
         /// </summary>
         public void BuildAdvance()
         {
@@ -202,7 +202,8 @@ namespace LineMeal
                     list.Add(advance);
                 }
             }
-            var batch = splitBatch(list.Select(a => a.FieldList.Sum(t => t.TotalWeight)).ToList());
+            // 罐体出料每条分路下完即排水,一条分路一批
+            var batch = IsNormal() ? Enumerable.Range(0, list.Count).ToArray() : splitBatch(list.Select(a => a.FieldList.Sum(t => t.TotalWeight)).ToList());
             double totalFeed = list.Sum(a => a.FieldList.Sum(t => t.FeedWeight));
             FeedingPlan plan = null;
             TankJob job = null;

@@ -4,8 +4,9 @@ using System.Net.Sockets;
 namespace LineNet
 {
     /// <summary>
-    /// All calls are synchronous: send one frame, then do a single Receive and treat whatever
-    /// arrived as the whole reply.
+    /// All calls are synchronous: send one frame, then do a single Receive and split what arrived
+    /// into frames by their length: the frame with the request's id is the reply, pushed frames go
+    /// to DeviceMsg.
     /// </summary>
     public class DeviceApi
     {
@@ -54,7 +55,7 @@ namespace LineNet
             // 接收数据
             var buff = new byte[2048];
             // One Receive may return a partial frame, or two frames run together; only the first
-            // frame's header is read. A reply longer than 2048 bytes is cut off.
+            // frame is read. A reply longer than 2048 bytes is cut off.
             int realLen = socket.Receive(buff);
             // A reply shorter than 8 bytes makes GetMsgId throw ArgumentException, so this method
             // does not return false in that case.
@@ -86,28 +87,14 @@ namespace LineNet
             // Replies are matched by id, not by sequence, so only one request should be
             // outstanding on a socket at a time.
             socket.Send(req);
-            socket.ReceiveTimeout = READ_TIMEOUT;
             // 接收数据
-            var buff = new byte[2048];
-            int realLen = socket.Receive(buff);
-            var res = new byte[realLen];
-            Array.Copy(buff, 0, res, 0, realLen);
+            var res = receive(socket, ApiId.LINE2_AUTO_RUN);
             // 处理响应
-            if (Xingo.GetMsgId(res) == ApiId.LINE2_AUTO_RUN)
+            if (res != null && Xingo.GetRes<Res>(res).Msg.Code == 0)
             {
-                if (Xingo.GetRes<Res>(res).Msg.Code == 0)
-                {
-                    return true;
-                }
+                return true;
             }
-            else
-            {
-                // The server can push a field update between a request and its reply; it is handed
-                // on to listeners here, and the reply still pending on the socket is left to the
-                // next Receive.
-                DeviceMsg.ParseData(res);
-            }
-            // False covers both a nonzero result code and a reply that was not ours.
+            // False covers both a nonzero result code and a read that held no reply of ours.
             return false;
         }
 
@@ -127,25 +114,12 @@ namespace LineNet
             // 制作请求
             var req = Xingo.MakeReq(ApiId.LINE2_MEAL_HISTORY, data);
             socket.Send(req);
-            socket.ReceiveTimeout = READ_TIMEOUT;
             // 接收数据
-            var buff = new byte[2048];
-            int realLen = socket.Receive(buff);
-            var res = new byte[realLen];
-            Array.Copy(buff, 0, res, 0, realLen);
+            var res = receive(socket, ApiId.LINE2_MEAL_HISTORY);
             // 处理响应
-            if (Xingo.GetMsgId(res) == ApiId.LINE2_MEAL_HISTORY)
+            if (res != null && Xingo.GetRes<Res>(res).Msg.Code == 0)
             {
-                if (Xingo.GetRes<Res>(res).Msg.Code == 0)
-                {
-                    return true;
-                }
-            }
-            else
-            {
-                // A pushed frame takes the place of the reply here; this call returns false even
-                // if the upload later succeeds.
-                DeviceMsg.ParseData(res);
+                return true;
             }
             return false;
         }
@@ -166,25 +140,12 @@ namespace LineNet
             // 制作请求
             var req = Xingo.MakeReq(ApiId.LINE2_LOG, data);
             socket.Send(req);
-            socket.ReceiveTimeout = READ_TIMEOUT;
             // 接收数据
-            var buff = new byte[2048];
-            int realLen = socket.Receive(buff);
-            var res = new byte[realLen];
-            Array.Copy(buff, 0, res, 0, realLen);
+            var res = receive(socket, ApiId.LINE2_LOG);
             // 处理响应
-            if (Xingo.GetMsgId(res) == ApiId.LINE2_LOG)
+            if (res != null && Xingo.GetRes<Res>(res).Msg.Code == 0)
             {
-                if (Xingo.GetRes<Res>(res).Msg.Code == 0)
-                {
-                    return true;
-                }
-            }
-            else
-            {
-                // Same handling as UpdateRun: a frame with another id goes to the field-data
-                // listeners.
-                DeviceMsg.ParseData(res);
+                return true;
             }
             return false;
         }
@@ -224,27 +185,42 @@ namespace LineNet
             // The tag names what the JSON holds; the DeviceApi.TAG_* constants list the known
             // values.
             socket.Send(req);
-            socket.ReceiveTimeout = READ_TIMEOUT;
             // 接收数据
+            var res = receive(socket, ApiId.LINE2_EXT);
+            // 处理响应
+            // A code of 0 means success; any other code returns false, and the code itself is
+            // dropped.
+            if (res != null && Xingo.GetRes<Res>(res).Msg.Code == 0)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 接收一次并按长度拆帧:协议号为msgId的帧为应答,其余(服务器推送)交给DeviceMsg;没有应答时返回null,
+        /// 应答留给下次接收
+        /// </summary>
+        private static byte[] receive(Socket socket, int msgId)
+        {
+            socket.ReceiveTimeout = READ_TIMEOUT;
             var buff = new byte[2048];
             int realLen = socket.Receive(buff);
             var res = new byte[realLen];
             Array.Copy(buff, 0, res, 0, realLen);
-            // 处理响应
-            if (Xingo.GetMsgId(res) == ApiId.LINE2_EXT)
+            byte[] reply = null;
+            foreach (var frame in Xingo.Split(res))
             {
-                // A code of 0 means success; any other code returns false, and the code itself is
-                // dropped.
-                if (Xingo.GetRes<Res>(res).Msg.Code == 0)
+                if (reply == null && Xingo.GetMsgId(frame) == msgId)
                 {
-                    return true;
+                    reply = frame;
+                }
+                else
+                {
+                    DeviceMsg.ParseData(frame);
                 }
             }
-            else
-            {
-                DeviceMsg.ParseData(res);
-            }
-            return false;
+            return reply;
         }
     }
 }

@@ -25,9 +25,12 @@ namespace LineNet
                 int realLen = socket.Receive(buff);
                 var res = new byte[realLen];
                 Array.Copy(buff, 0, res, 0, realLen);
-                // Timeouts, short frames and parse errors all end in the empty catch, so a failed
-                // poll is silent.
-                ParseData(res);
+                // One read may hold several frames; each is parsed on its own. Timeouts, short
+                // frames and parse errors all end in the empty catch, so a failed poll is silent.
+                foreach (var frame in Xingo.Split(res))
+                {
+                    ParseData(frame);
+                }
             }
             catch (Exception)
             {

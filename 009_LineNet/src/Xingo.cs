@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace LineNet
 {
@@ -49,13 +50,34 @@ namespace LineNet
                 Len = BitConverter.ToInt32(data, 0),
                 MsgId = BitConverter.ToInt32(data, sizeof(int)),
             };
-            // The whole array after the 8-byte header is parsed as the body. The Len field is not
-            // checked against it, so trailing bytes from a second frame get mixed into this
-            // message.
-            var content = new byte[data.Length - 2 * sizeof(int)];
-            Array.Copy(data, 2 * sizeof(int), content, 0, data.Length - 2 * sizeof(int));
+            // The body is the Len bytes after the 8-byte header; bytes of a following frame are left out.
+            var content = new byte[ret.Len];
+            Array.Copy(data, 2 * sizeof(int), content, 0, ret.Len);
             ret.Msg = DeSerizlizeMsg<T>(content);
             return ret;
+        }
+
+        /// <summary>
+        /// 按长度把一次收到的数据拆成帧;不足一帧的尾部原样作为最后一帧
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public static List<byte[]> Split(byte[] data)
+        {
+            var frames = new List<byte[]>();
+            for (int i = 0; i < data.Length;)
+            {
+                int len = data.Length - i;
+                if (len >= 2 * sizeof(int))
+                {
+                    len = Math.Min(len, 2 * sizeof(int) + Math.Max(0, BitConverter.ToInt32(data, i)));
+                }
+                var frame = new byte[len];
+                Array.Copy(data, i, frame, 0, len);
+                frames.Add(frame);
+                i += len;
+            }
+            return frames;
         }
 
         /// <summary>

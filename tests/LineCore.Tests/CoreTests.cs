@@ -49,8 +49,8 @@ namespace LineCore.Tests
             {
                 Assert.True(F.Sent("main", F.Main1, "open", 2560, v, log()) && F.Sent("main", F.Main1, "close", 2560, v, log()), "main valve " + v);
             }
-            // fields (OUT), drain (DRAIN) on both branches, out and end of the second one (PUSH)
-            foreach (var v in new[] { 13, 16, 17, 22, 23, 24, 26, 27 })
+            // fields (OUT), drain (DRAIN) and out on both branches: in normal mode each branch is a batch of its own
+            foreach (var v in new[] { 12, 13, 16, 17, 22, 23, 26, 27 })
             {
                 Assert.True(F.Sent("board", F.Board, "open", v / 10, v % 10, log()) && F.Sent("board", F.Board, "close", v / 10, v % 10, log()), "board valve " + v);
             }
@@ -173,18 +173,10 @@ namespace LineCore.Tests
             Assert.True(Until(() => NetManager.IsLogin() && got().Contains("\"tag\": \"config\"") && got().Contains("\"id\": 1401"), 20), "login, config and history");
             Assert.Contains("\"id\": 1002, \"user\": \"DM-FM-30-t1\"", got());
             Assert.Contains("\"id\": 1400", got());
-            // A push that lands in the same read as a reply is lost by the client (it logs in again), so it is sent
-            // again after 3 s; sooner, the pushes pile up and each read holds several, all lost.
-            var sent = DateTime.MinValue;
-            Assert.True(Until(() =>
-            {
-                if (DateTime.Now > sent.AddSeconds(3))
-                {
-                    File.WriteAllText(F.Dir + "/push", "1 1 9 40\n");
-                    sent = DateTime.Now;
-                }
-                return BranchData.GetList().First(b => b.No == 1).FieldList[0].Num == 9;
-            }, 30), "field push");
+            // three pushes sent at once, so that one read holds several frames
+            File.WriteAllText(F.Dir + "/push", "1 1 9 40\n1 2 8 40\n3 1 7 40\n");
+            Func<int, int, int> num = (no, field) => BranchData.GetList().First(b => b.No == no).FieldList[field].Num;
+            Assert.True(Until(() => num(1, 0) == 9 && num(1, 1) == 8 && num(3, 0) == 7, 20), "field pushes");
             File.WriteAllText(F.Dir + "/feed.json", "[{\"day\":1,\"weight\":2}]");
             Assert.Equal(2, NetManager.SyncFeed().Single(x => x.day == 1).weight);
         }

@@ -97,6 +97,8 @@ namespace LineMeal.Tests
         [Fact]
         public void BuildAdvancePlansEachFieldFromHeadsAgeCurveAndMeal()
         {
+            // return-water mode: several branches share a batch
+            ConfigData.UpdateValue(ConfigData.PUSH_STYLE, ConfigData.PUSH_ASCENT);
             tank(1001, 0, FermentData.ToAdd(new FermentModel { No = 1 }));
             var ids = new List<int> { branch(1, 30, 10, 5), branch(2, 60, 4) };
             var c = build(meal(ids, m => { m.Percent = 10; m.Ferment = 1; m.PerFermentWeight = 50; m.Hot = 1; m.HotScale = 20; }));
@@ -190,7 +192,12 @@ namespace LineMeal.Tests
         public void MealTaskRunsARenewedMealWithWaterAfterFeedInImitation()
         {
             tank(1001);
-            var m = meal(new List<int> { branch(1, 30, 4, 2) }, x => { x.WaterStatus = 1; x.FieldWater = 1; });
+            int b1 = branch(1, 30, 4, 2);
+            var drained = BranchData.GetList().Single(b => b.Id == b1);
+            drained.DrainStatus = 1;
+            drained.DrainWeight = 1;
+            BranchData.SaveOne(drained);
+            var m = meal(new List<int> { drained.Id, branch(2, 30, 3) }, x => { x.WaterStatus = 1; x.FieldWater = 1; });
             MealDataData.ToAdd(mGroupId, JsonConvert.SerializeObject(new MealContext { CurrentMeal = m }));
             var c = MealContext.Recover(mGroupId, null);
             var proxy = new FakeProxy { Context = c };
@@ -213,13 +220,16 @@ namespace LineMeal.Tests
 
             Assert.False(task.IsFault);
             var history = MealHistoryData.GetPage(1, 10, out int count).Single();
-            Assert.Equal(new[] { 8000, 4000 }, history.BranchList.Single().FieldList.Select(f => f.TotalWeight));
-            Assert.All(history.BranchList.Single().FieldList.Zip(new[] { 8000, 4000 }, (f, w) => f.Weight - w), d => Assert.InRange(d, -5, 5));
-            // two fields and the wash push-out, the wash, then water filled and sent to both fields
+            var fields = history.BranchList.SelectMany(b => b.FieldList).ToList();
+            Assert.Equal(new[] { 8000, 4000, 6000 }, fields.Select(f => f.TotalWeight));
+            Assert.All(fields.Zip(new[] { 8000, 4000, 6000 }, (f, w) => f.Weight - w), d => Assert.InRange(d, -5, 5));
+            // in normal mode each branch is a batch of its own, as the tank drains after each branch: per branch water,
+            // charge, its fields and the wash push-out, the wash, the drain; then per branch water filled and sent to its fields
             Assert.Equal(MealStatus.Wait, c.Status);
-            Assert.Contains("CLEAN0", proxy.Opts);
-            Assert.Equal(5, proxy.Opts.Count(o => o == "OUT1"));
-            Assert.Equal(2, proxy.Opts.Count(o => o == "WATER0"));
+            Assert.Equal(2, proxy.Opts.Count(o => o == "CHARGE0"));
+            Assert.Equal(2, proxy.Opts.Count(o => o == "CLEAN0"));
+            Assert.Equal(8, proxy.Opts.Count(o => o == "OUT1"));
+            Assert.Equal(4, proxy.Opts.Count(o => o == "WATER0"));
         }
     }
 }

@@ -70,6 +70,7 @@ namespace LineMaster.V2
             {
                 int count;
                 var vs = new List<ViewModel>();
+                var groupNo = TankGroupData.GetList().ToDictionary(t => t.Id, t => t.No);
                 foreach (var item in MealHistoryData.GetPage(vPage.PageIndex, mPageSize, out count))
                 {
                     // DateFlag 为 yyyyMMdd，StartTime 为当天分钟数
@@ -77,7 +78,7 @@ namespace LineMaster.V2
                     vs.Add(new ViewModel
                     {
                         StartTime = $"{day} {item.StartTime / 60:D2}:{item.StartTime % 60:D2}",
-                        Group = $"搅拌组{item.TankGroupNo}",
+                        Group = groupNo.TryGetValue(item.TankGroupId, out var no) ? $"搅拌组{no}" : "",
                         Branch = item.BranchList == null ? "" : string.Join(",", item.BranchList.Select(b => b.No.ToString())),
                         FeedWeight = $"{item.FeedWeight / 1000.0:f2}",
                         TotalWeight = $"{item.TotalWeight / 1000.0:f2}",

@@ -19,7 +19,7 @@ namespace LineMaster.V3
             "DeviceAddr", "电机板地址", "InPort", "进舍阀", "NextPort", "后舍阀", "OutPort", "出舍阀", "PushPort", "水推阀",
             "PushNextPort", "水推后舍阀", "DrainPort", "排水阀", "EndPort", "截止阀", "OutAddr", "出舍地址", "MainId", "主板",
             "MainInPort", "主板进舍阀", "MainNextPort", "主板后舍阀", "MainOutPort", "主板出舍阀", "MainPushPort", "主板水推阀",
-            "PushStatus", "水推", "DrainStatus", "排水", "ViewColumn", "整列显示", "SingleStatus", "单独喂料"
+            "PushStatus", "水推", "DrainStatus", "排水", "SingleStatus", "单独喂料"
         };
 
         static readonly string[] SPEED_ROWS =
@@ -49,7 +49,7 @@ namespace LineMaster.V3
             Format = (col, v) => col == "GroupId" && mGroupNo.ContainsKey((int)v) ? "分路组" + mGroupNo[(int)v] : v;
             Edit = x =>
             {
-                BranchModel m = (BranchModel)x ?? new BranchModel();
+                BranchModel m = (BranchModel)x ?? new BranchModel { ViewColumn = 6 };
                 edit(x == null ? "新增分路" : "编辑分路", () =>
                 {
                     if (m.No == 0)
@@ -58,6 +58,8 @@ namespace LineMaster.V3
                         return "编号已存在";
                     if (m.GroupId == 0)
                         return "请选择分路组";
+                    if (m.ViewColumn < 1)
+                        return "请输入显示列";
                     // The outlet and device lists follow their counts, numbered from 1.
                     while (m.FieldList.Count < m.FieldNum)
                         m.FieldList.Add(new FieldInfo { No = m.FieldList.Count + 1 });
@@ -70,17 +72,21 @@ namespace LineMaster.V3
                     else
                         BranchData.AddOne(m);
                     return "";
-                }, frm => frm.AddRows(m, ROWS, new Dictionary<string, List<KeyValuePair<int, string>>>
+                }, frm =>
                 {
-                    { "GroupId", ItemSave.Items(BranchGroupData.GetList(), t => t.Id, t => "分路组" + t.No) },
-                    { "Mold", BranchData.MOLD.Select((t, i) => new KeyValuePair<int, string>(i, t)).ToList() },
-                    { "BoardId", ItemSave.Coms(ComData.TYPE_BRANCH) },
-                    { "MainId", ItemSave.Coms(ComData.TYPE_MAIN) },
-                    { "PushStatus", ItemSave.YES_NO },
-                    { "DrainStatus", ItemSave.YES_NO },
-                    { "ViewColumn", ItemSave.YES_NO },
-                    { "SingleStatus", ItemSave.YES_NO },
-                }));
+                    frm.AddRows(m, ROWS, new Dictionary<string, List<KeyValuePair<int, string>>>
+                    {
+                        { "GroupId", ItemSave.Items(BranchGroupData.GetList(), t => t.Id, t => "分路组" + t.No) },
+                        { "Mold", BranchData.MOLD.Select((t, i) => new KeyValuePair<int, string>(i, t)).ToList() },
+                        { "BoardId", ItemSave.Coms(ComData.TYPE_BRANCH) },
+                        { "MainId", ItemSave.Coms(ComData.TYPE_MAIN) },
+                        { "PushStatus", ItemSave.YES_NO },
+                        { "DrainStatus", ItemSave.YES_NO },
+                        { "SingleStatus", ItemSave.YES_NO },
+                    });
+                    // 首页分路卡每行的料口数
+                    frm.AddNum(m, "ViewColumn", "显示列", 1);
+                });
             };
             Delete = x =>
             {

@@ -79,7 +79,7 @@ namespace LineMaster.V3
             }
         }
 
-        public void AddNum(object data, string prop, string text)
+        public void AddNum(object data, string prop, string text, int min = 0)
         {
             PropertyInfo p = data.GetType().GetProperty(prop);
             bool isDouble = p.PropertyType == typeof(double);
@@ -96,7 +96,7 @@ namespace LineMaster.V3
                 NumKey key = new NumKey();
                 key.SetNum(0);
                 key.SetPlace(isDouble ? 2 : 0);
-                key.SetMin(isDouble ? -999999 : 0);
+                key.SetMin(isDouble ? -999999 : min);
                 key.SetMax(999999);
                 key.SetControl(v);
                 key.Ok += (c, w) =>

@@ -30,9 +30,7 @@ namespace LineMeal.TankStates
         }
         public override void Handler()
         {
-            // Mended: the fill groups are AscentFill/FastFill only; in normal mode there is nothing to fill and
-            // Work would re-send the job's last group (e.g. OUT past the last field), so it passes straight on.
-            if (Job.GetBranch().PushStatus == 1 || Context.IsNormal())
+            if (Job.GetBranch().PushStatus == 1)
             {
                 nextStep();
                 return;
