@@ -9,7 +9,7 @@ bash stubs/hosts.sh
 bash stubs/platform-cert.sh >/dev/null
 (exec 3<>/dev/tcp/127.0.0.1/1883) 2>/dev/null || mosquitto -d
 dotnet build 001_LineMaster/LineMaster.csproj -c Release -nologo -v q || exit 1
-python3 stubs/devsim.py --ctl 5000 --main 5001 --board 5002 --v20 5003 --vlt 5004 --xk2 5005 --ind2 5006 --signal 5007 \
+python3 stubs/devsim.py --ctl 15000 --main 15001 --board 15002 --v20 15003 --vlt 15004 --xk2 15005 --ind2 15006 --signal 15007 \
   --log /tmp/line-devsim.log >/dev/null &
 dev=$!
 python3 stubs/platform.py >/dev/null &

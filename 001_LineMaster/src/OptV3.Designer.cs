@@ -57,14 +57,15 @@ namespace LineMaster
 			// vStop
 			// 
 			this.vStop.AllowUserToAddRows = false;
-			this.vStop.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
+			this.vStop.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.None;
 			this.vStop.BackgroundColor = System.Drawing.Color.White;
 			this.vStop.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			stopHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			stopHeaderStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			stopHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.vStop.ColumnHeadersDefaultCellStyle = stopHeaderStyle;
-			this.vStop.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.vStop.ColumnHeadersHeight = 40;
+			this.vStop.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.vStop.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.StopOpt,
 			this.StopDelay,
@@ -76,7 +77,7 @@ namespace LineMaster
 			this.vStop.ReadOnly = true;
 			this.vStop.RowHeadersVisible = false;
 			this.vStop.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.vStop.RowTemplate.Height = 23;
+			this.vStop.RowTemplate.Height = 36;
 			this.vStop.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.vStop.Size = new System.Drawing.Size(844, 348);
 			this.vStop.TabIndex = 8;
@@ -116,14 +117,15 @@ namespace LineMaster
 			// vStart
 			// 
 			this.vStart.AllowUserToAddRows = false;
-			this.vStart.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
+			this.vStart.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.None;
 			this.vStart.BackgroundColor = System.Drawing.Color.White;
 			this.vStart.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			startHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			startHeaderStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			startHeaderStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.vStart.ColumnHeadersDefaultCellStyle = startHeaderStyle;
-			this.vStart.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.vStart.ColumnHeadersHeight = 40;
+			this.vStart.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.vStart.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.AscentWaterOpt,
 			this.AscentWaterDelay,
@@ -136,7 +138,7 @@ namespace LineMaster
 			this.vStart.ReadOnly = true;
 			this.vStart.RowHeadersVisible = false;
 			this.vStart.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.vStart.RowTemplate.Height = 23;
+			this.vStart.RowTemplate.Height = 36;
 			this.vStart.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.vStart.Size = new System.Drawing.Size(844, 260);
 			this.vStart.TabIndex = 7;

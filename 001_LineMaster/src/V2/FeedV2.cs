@@ -263,7 +263,8 @@ namespace LineMaster.V2
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vFeed.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.vFeed.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.vFeed.ColumnHeadersHeight = 40;
+            this.vFeed.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.vFeed.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Day,
             this.Weight});

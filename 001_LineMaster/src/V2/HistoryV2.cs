@@ -37,7 +37,7 @@ namespace LineMaster.V2
         private void HistoryV2_Load(object sender, EventArgs e)
         {
             var cols = new List<DataGridViewColumnEntity>();
-            foreach (var col in new[] { "StartTime:开始时间:150", "Group:搅拌组:90", "Branch:分路:170", "FeedWeight:饲料量(KG):120", "TotalWeight:总料量(KG):120", "Weight:实际下料(KG):120", "CreateTime:创建时间:134" })
+            foreach (var col in new[] { "StartTime:开始时间:190", "Group:搅拌组:90", "Branch:分路:170", "FeedWeight:饲料量(KG):120", "TotalWeight:总料量(KG):120", "Weight:实际下料(KG):120", "CreateTime:创建时间:190" })
             {
                 var c = col.Split(':');
                 cols.Add(new DataGridViewColumnEntity { DataField = c[0], HeadText = c[1], Width = int.Parse(c[2]), WidthType = SizeType.Absolute });

@@ -107,7 +107,15 @@ namespace LineMaster.V2
         {
             Choose c = new Choose();
             c.SetMessage("关闭系统？");
+            bool isExit = false;
             c.OK += () =>
+            {
+                isExit = true;
+                c.Close();
+            };
+            c.ShowDialog();
+            // 确认框关闭后再退出，在它自己的消息循环里退出时Mono不会结束
+            if (isExit)
             {
                 // If either Stop throws, the remaining steps and Application.Exit are skipped and
                 // the application keeps running.
@@ -120,8 +128,7 @@ namespace LineMaster.V2
                 catch (Exception)
                 {
                 }
-            };
-            c.ShowDialog();
+            }
         }
 
         /// <summary>

@@ -464,7 +464,8 @@ namespace LineMaster.V3
             headerStyle.Font = new Font("微软雅黑", 15F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             headerStyle.WrapMode = DataGridViewTriState.True;
             this.vList.ColumnHeadersDefaultCellStyle = headerStyle;
-            this.vList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.vList.ColumnHeadersHeight = 40;
+            this.vList.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.vList.Columns.AddRange(new DataGridViewColumn[] {
             this.Column1,
             this.ComType,

@@ -152,7 +152,8 @@ namespace LineMaster.V3
 
         private void addRow(string text, Control value)
         {
-            Panel row = new Panel { Size = new Size(330, value.Height + 6), Margin = new Padding(0) };
+            // 行高取名称与输入控件中较高者(Mono的下拉框比名称矮)
+            Panel row = new Panel { Size = new Size(330, Math.Max(value.Height, 34) + 6), Margin = new Padding(0) };
             row.Controls.Add(new Label { Text = text, ForeColor = Color.White, BackColor = Color.Transparent, TextAlign = ContentAlignment.MiddleRight, Size = new Size(150, 34) });
             value.Location = new Point(155, 0);
             row.Controls.Add(value);

@@ -87,14 +87,15 @@ namespace LineMaster.V3
             // vList
             // 
             this.vList.AllowUserToAddRows = false;
-            this.vList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;
+            this.vList.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.None;
             this.vList.BackgroundColor = System.Drawing.Color.White;
             this.vList.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.vList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle3;
-            this.vList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.vList.ColumnHeadersHeight = 40;
+            this.vList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.vList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.StartAction,
             this.Column1,
@@ -107,7 +108,7 @@ namespace LineMaster.V3
             this.vList.ReadOnly = true;
             this.vList.RowHeadersVisible = false;
             this.vList.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.vList.RowTemplate.Height = 23;
+            this.vList.RowTemplate.Height = 36;
             this.vList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.vList.Size = new System.Drawing.Size(904, 584);
             this.vList.TabIndex = 10;

@@ -19,6 +19,9 @@ namespace HZH_Controls.Forms
                 if (value)
                 {
                     FormBorderStyle = FormBorderStyle.None;
+                    // without a window manager (Xvfb) Maximized is not applied: the bounds fill the screen
+                    StartPosition = FormStartPosition.Manual;
+                    Bounds = Screen.PrimaryScreen.Bounds;
                     WindowState = FormWindowState.Maximized;
                 }
             }
