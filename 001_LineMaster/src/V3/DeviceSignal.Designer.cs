@@ -185,7 +185,8 @@ namespace LineMaster.V3
             // 
             this.vWeight.AllowUserToAddRows = false;
             this.vWeight.BackgroundColor = System.Drawing.Color.White;
-            this.vWeight.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.vWeight.ColumnHeadersHeight = 40;
+            this.vWeight.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.vWeight.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dataGridViewTextBoxColumn10,
             this.dataGridViewTextBoxColumn11});

@@ -165,7 +165,8 @@ namespace LineMaster.V3
             this.vList.BorderStyle = System.Windows.Forms.BorderStyle.None;
             headerStyle.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vList.ColumnHeadersDefaultCellStyle = headerStyle;
-            this.vList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.vList.ColumnHeadersHeight = 40;
+            this.vList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.vList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.cTank,
             this.cGroup,
