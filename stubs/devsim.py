@@ -3,8 +3,8 @@
 main boards and branch boards (16-byte valve frames), V20 inverters (Modbus RTU FC16), Vlt inverters
 (FC protocol frames), Xk2/Ind2 scales and signal units (Modbus RTU FC03). Keeps valve state, logs what it is asked.
 
-  python3 stubs/devsim.py --main 5001 --board 5002 --v20 5003 --vlt 5004 --xk2 5005 --ind2 5006 --signal 5007 \
-      [--weight PORT[:SLAVE]=KG] [--level PORT=BITS] [--flow SCALE=DEV:KEY:KGPS] [--ctl 5000] [--log FILE]
+  python3 stubs/devsim.py --main 15001 --board 15002 --v20 15003 --vlt 15004 --xk2 15005 --ind2 15006 --signal 15007 \
+      [--weight PORT[:SLAVE]=KG] [--level PORT=BITS] [--flow SCALE=DEV:KEY:KGPS] [--ctl 15000] [--log FILE]
 
 Every option may repeat. Prints "ready" once listening. The control port takes one command per line:
   weight PORT [SLAVE] KG | level PORT BITS | flow SCALE DEV KEY KGPS | valve PORT ADDR NUM | speed PORT | log PORT | state
