@@ -135,6 +135,7 @@ namespace LineAuto
 
                 var job = new AutoJob(this);
                 job.Tank = tank;
+                job.FermentIndex = -1;
                 job.Kind = AutoKind.Test;
 
                 var testHandler = new Strategy.TestStrategy(this, job);

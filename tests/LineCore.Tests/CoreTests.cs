@@ -126,10 +126,14 @@ namespace LineCore.Tests
             Assert.True(Until(() => !ctx.IsWork(t.No), 60));
             Assert.True(F.Sent("main", F.Main2, "open", 2560, 11) && F.Sent("main", F.Main2, "close", 2560, 11));
 
+            int from = F.DeviceLog().Length;
+            Func<string> log = () => F.DeviceLog().Substring(from);
             Assert.Equal("", LogicApi.AutoTest(t, 5, 0, 30));
             Func<AutoJob> job = () => ctx.Jobs[t.No];
             Func<TestStep> step = () => ((TestStrategy)job().Handler).Step;
             Assert.True(Until(() => step() == TestStep.Sleep && job().CanSkip, 30));
+            // the transport step sends the water into the tank's own ferment tank
+            Assert.True(F.Sent("main", F.Main2, "open", 2560, 11, log()) && F.Sent("main", F.Main2, "close", 2560, 11, log()));
             Assert.Equal("", LogicApi.AutoSkip(t.No));
             Assert.True(Until(() => step() == TestStep.Water, 10));
             Assert.Equal("", LogicApi.AutoSuspend(t.No));
