@@ -193,6 +193,16 @@ namespace LineMaster
 
         private void vComType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (vComType.SelectedIndex == 1 && vComStyle.SelectedIndex == 0)
+            {
+                vRateBox.Visible = true;
+                vBaudRate.Text = mData.BaudRate == 0 ? "115200" : mData.BaudRate.ToString();
+            }
+            else
+            {
+                vRateBox.Visible = false;
+                vBaudRate.Text = "0";
+            }
             if (vComType.SelectedIndex == 2)
             {
                 vBrand.Visible = true;
