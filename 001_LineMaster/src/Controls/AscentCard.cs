@@ -100,6 +100,11 @@ namespace LineMaster.Controls
                         // r is 0..15, so 4 of 16 calls move the shown value by -0.1, 0 or +0.1.
                         // The value stays strictly within 0.5 of Temp: with Temp 30, it stays
                         // between 29.5 and 30.5.
+                        if (Math.Abs(mTemp - mData.Temp) >= 0.5)
+                        {
+                            mTemp = mData.Temp;
+                            vTemp.Text = $"{mTemp:f1}℃";
+                        }
                         int r = new Random().Next(0, 16);
                         if (r % 4 == 0)
                         {
@@ -125,6 +130,11 @@ namespace LineMaster.Controls
                     {
                         // r is 0..19, so 4 of 20 calls step the value. The band is 0.2: with Ph
                         // 7.0, the shown value stays between 6.8 and 7.2.
+                        if (Math.Abs(mPh - mData.Ph) >= 0.2)
+                        {
+                            mPh = mData.Ph;
+                            vPh.Text = $"PH:{mPh:f1}";
+                        }
                         int r = new Random().Next(0, 20);
                         if (r % 5 == 0)
                         {
