@@ -26,7 +26,11 @@ namespace LineMaster.Controls
         public void SetDetail()
         {
             int count = 0;
+            Control[] oldItems = new Control[vDetail.Controls.Count];
+            vDetail.Controls.CopyTo(oldItems, 0);
             vDetail.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+                oldItem.Dispose();
             // Both lists are reloaded on every call, so a rebuild after a reserve change shows the
             // current assignments.
             mTankGroup = TankGroupData.GetList();
