@@ -47,8 +47,11 @@ namespace LineCore
                 }
                 catch (Exception ex)
                 {
-                    IsError = true;
-                    LineCore.OptThread.Error = ex;
+                    if (!(ex is ThreadAbortException))
+                    {
+                        IsError = true;
+                        LineCore.OptThread.Error = ex;
+                    }
                 }
                 // This is reached after both success and a caught failure, so check IsError to
                 // tell them apart.
