@@ -83,8 +83,10 @@ namespace LineMaster.V3
 
                 LogData.Add("USER", 0, (IsTransportStir == 1?"开启加回水搅拌":"关闭加回水搅拌") + $"[回水罐{mData.No}]");
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                LineUI.Toast2.Show(ex.Message);
+            }
         }
     }
 }
