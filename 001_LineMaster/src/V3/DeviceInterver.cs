@@ -97,13 +97,17 @@ namespace LineMaster.V3 {
         private void vRun_Click(object sender, EventArgs e) {
             try {
                 LineCore.DeviceManager.Inverters[mData.Id].SpeedRun(int.Parse(vSpeed.Text));
-            } catch (Exception) { }
+            } catch (Exception ex) {
+                LineUI.Toast2.Show(ex.Message);
+            }
         }
 
         private void vStop_Click(object sender, EventArgs e) {
             try {
                 LineCore.DeviceManager.Inverters[mData.Id].InertiaBrake();
-            } catch (Exception) { }
+            } catch (Exception ex) {
+                LineUI.Toast2.Show(ex.Message);
+            }
         }
     }
 }
