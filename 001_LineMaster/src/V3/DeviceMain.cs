@@ -66,9 +66,9 @@ namespace LineMaster.V3
             {
                 DeviceManager.Mains[mData.Id].OpenValve(ushort.Parse(vNum.Text));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -120,9 +120,9 @@ namespace LineMaster.V3
             {
                 DeviceManager.Mains[mData.Id].CloseValve(ushort.Parse(vNum.Text));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -141,9 +141,9 @@ namespace LineMaster.V3
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -158,9 +158,9 @@ namespace LineMaster.V3
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -172,9 +172,9 @@ namespace LineMaster.V3
                 // button sends.
                 DeviceManager.Mains[mData.Id].OpenValve(0xff00);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -184,9 +184,9 @@ namespace LineMaster.V3
             {
                 DeviceManager.Mains[mData.Id].CloseValve(0xff00);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
@@ -217,9 +217,13 @@ namespace LineMaster.V3
                 vBHigh.BackgroundImage = DeviceManager.Mains[mData.Id].BHigh ? Resources.成功 : Resources.错误;
                 vBLow.BackgroundImage = DeviceManager.Mains[mData.Id].BLow ? Resources.成功 : Resources.错误;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                vAHigh.BackgroundImage = null;
+                vALow.BackgroundImage = null;
+                vBHigh.BackgroundImage = null;
+                vBLow.BackgroundImage = null;
+                LineUI.Toast2.Show(ex.Message);
             }
         }
     }
