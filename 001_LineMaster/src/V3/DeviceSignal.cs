@@ -16,9 +16,6 @@ namespace LineMaster.V3
         public DeviceSignal()
         {
             InitializeComponent();
-            // Process-wide; lets DeviceScale_Log append to vLog even if Log fires off the UI
-            // thread.
-            Control.CheckForIllegalCrossThreadCalls = false;
             StartPosition = FormStartPosition.CenterParent;
             // Only the designer columns appear, bound by DataPropertyName to Addr and Weight.
             vWeight.AutoGenerateColumns = false;
@@ -67,6 +64,11 @@ namespace LineMaster.V3
         {
             try
             {
+                if (vLog.InvokeRequired)
+                {
+                    vLog.BeginInvoke(new Action<string>(DeviceScale_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             }
             catch (Exception)
