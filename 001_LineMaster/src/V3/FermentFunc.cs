@@ -83,6 +83,7 @@ namespace LineMaster.V3
             }
             catch (Exception ex)
             {
+                LineUI.Toast2.Show(ex.Message);
             }
         }
     }
