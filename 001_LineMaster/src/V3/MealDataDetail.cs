@@ -73,19 +73,23 @@ namespace LineMaster.V3
                 // mData is kept parallel to mList by index. CellFormatting reads
                 // mData[e.RowIndex], so both lists must be rebuilt from the same page in the same
                 // order.
-                mData.Clear();
-                mList = MealDataData.GetPage(vPage.PageIndex, mPageSize);
-                foreach (var item in mList)
+                List<MealDataModel> list = MealDataData.GetPage(vPage.PageIndex, mPageSize);
+                List<MealContext> data = new List<MealContext>();
+                foreach (var item in list)
                 {
-                    mData.Add(JsonConvert.DeserializeObject<MealContext>(item.Data));
+                    data.Add(JsonConvert.DeserializeObject<MealContext>(item.Data));
                 }
+                mData.Clear();
+                mData.AddRange(data);
+                mList = list;
                 vList.DataSource = mList;
                 // Ceiling division: 25 records at 10 per page give 24/10+1 = 3 pages, and 0
                 // records still give 1 page because -1/10 truncates to 0.
                 vPage.PageCount = (MealDataData.GetCount() - 1) / mPageSize + 1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Toast2.Show(ex.Message);
             }
         }
         #endregion
