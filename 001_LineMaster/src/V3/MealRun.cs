@@ -80,8 +80,8 @@ namespace LineMaster.V3
                 // every card is rebuilt from the current data.
                 if (!mHasInit)
                 {
-                    this.vTop.Controls.Clear();
-                    this.vBranch.Controls.Clear();
+                    ClearAndDispose(this.vTop.Controls);
+                    ClearAndDispose(this.vBranch.Controls);
                 }
                 mTankGroup = TankGroupData.GetList(null);
                 mTankList = TankData.GetList(0);
@@ -182,6 +182,7 @@ namespace LineMaster.V3
                     {
                         if (!mHasInit)
                         {
+                            ClearAndDispose(vBranchTab.Controls);
                             BranchTop b = new BranchTop();
                             b.SetData(mBranchList);
                             vBranchTab.Controls.Add(b);
@@ -189,7 +190,7 @@ namespace LineMaster.V3
                         var bt = vBranchTab.Controls[0] as BranchTop;
                         // mBranchIndex starts at -1, so the first tick always creates the card.
                         // After that, a new card is created only when the tab selection changes.
-                        if (mBranchIndex != bt.SelectedIndex)
+                        if (mBranchIndex != bt.SelectedIndex || vBranch.Controls.Count == 0)
                         {
                             this.vBranch.Controls.Clear();
                             this.vBranch.Controls.Add(new BranchCard());
@@ -228,6 +229,17 @@ namespace LineMaster.V3
         {
             var frm = new TankFunc(arg1, mBranchList);
             frm.ShowDialog();
+        }
+        /// <summary>
+        /// Disposes every control in the collection, which also removes it, so a rebuild leaves no
+        /// stale cards behind.
+        /// </summary>
+        private static void ClearAndDispose(Control.ControlCollection controls)
+        {
+            for (int i = controls.Count - 1; i >= 0; i--)
+            {
+                controls[i].Dispose();
+            }
         }
     }
 }
