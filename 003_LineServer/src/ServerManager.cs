@@ -27,13 +27,14 @@ namespace LineServer
 
         private static void listenerHandle(IAsyncResult result)
         {
+            HttpListenerContext context = null;
             try
             {
                 if (mListener.IsListening)
                 {
                     mListener.BeginGetContext(listenerHandle, result);
 
-                    HttpListenerContext context = mListener.EndGetContext(result);
+                    context = mListener.EndGetContext(result);
                     HttpListenerRequest request = context.Request;
                     NameValueCollection query = null;
                     switch (request.HttpMethod)
@@ -60,7 +61,14 @@ namespace LineServer
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                if (context != null)
+                {
+                    try { context.Response.StatusCode = 500; context.Response.Close(); }
+                    catch (Exception) { context.Response.Abort(); }
+                }
+            }
         }
 
         public static void Stop()
