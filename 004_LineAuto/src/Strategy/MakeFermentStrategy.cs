@@ -475,9 +475,8 @@ namespace LineAuto.Strategy
             else if (this.Step == MakeFermentStep.Hot)
             {
                 this.Job.Speed = 0;
-                // The Hot step is stopped through the cold-water group, not the hot-water group it
-                // started.
-                this.Job.OptGroup = OptGroup.Water.Code;
+                // The Hot step is stopped through the hot-water group it started.
+                this.Job.OptGroup = OptGroup.WaterHot.Code;
                 this.Job.OptType = 1;
                 this.Context.OptProxy.Work(Job.Tank.No);
             }
