@@ -84,9 +84,8 @@ namespace LineCore
             {
                 if(!mBoards.ContainsKey(one.Key))
                 {
-                    // This return ends the whole sync at the first board id with no open board, so
-                    // later boards are left as they were.
-                    return;
+                    // A board id with no open board is skipped, so later boards are still synced.
+                    continue;
                 }
                 var del_list = new List<ushort>();
                 foreach(var char_one in mBoards[one.Key].GetValve())
@@ -261,9 +260,8 @@ namespace LineCore
                             }
                             else if (one.ComType == 3)
                             {
-                                // An unknown DeviceBrand adds no scale, and the indexing on the
-                                // next line then throws and ends the device thread. The same holds
-                                // for inverters.
+                                // An unknown DeviceBrand adds no scale, and that entry is skipped.
+                                // The same holds for inverters.
                                 if (one.DeviceBrand == 0)
                                 {
                                     mScales.Add(one.Id, new Xk2());
@@ -271,6 +269,10 @@ namespace LineCore
                                 else if (one.DeviceBrand == 1)
                                 {
                                     mScales.Add(one.Id, new Ind2());
+                                }
+                                else
+                                {
+                                    continue;
                                 }
                                 mScales[one.Id].ErrorLog += (w) =>
                                 {
@@ -304,6 +306,10 @@ namespace LineCore
                                 else if (one.DeviceBrand == 1)
                                 {
                                     mInverters.Add(one.Id, new Vlt());
+                                }
+                                else
+                                {
+                                    continue;
                                 }
                                 mInverters[one.Id].ComStyle = one.ComStyle;
                                 if (one.ComStyle == 0)
