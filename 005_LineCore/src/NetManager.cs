@@ -277,11 +277,20 @@ namespace LineCore
 
                         foreach (var item in MealHistoryData.GetByDate(s, e))
                         {
-                            // A record whose Ext is null or not a MealContext throws here. That
-                            // aborts the pass before mIsMealUp is cleared, so the whole range is
-                            // retried from the start.
-                            var context = JsonConvert.DeserializeObject<MealContext>(item.Ext);
-                            item.TankGroupNo = context.TankGroupNo;
+                            // A record whose Ext is null or not a MealContext keeps its stored
+                            // TankGroupNo and is still sent.
+                            MealContext context = null;
+                            try
+                            {
+                                context = JsonConvert.DeserializeObject<MealContext>(item.Ext);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (context != null)
+                            {
+                                item.TankGroupNo = context.TankGroupNo;
+                            }
                             LineNet.DeviceApi.UploadMealHistory(mSocket, JsonConvert.SerializeObject(item));
                         }
                         mIsMealUp = false;
