@@ -16,13 +16,23 @@ namespace LineData
 
         /// <summary>
         /// Deletes every row before inserting, so the table ends up holding exactly the given list.
-        /// The two steps run separately, so if the insert fails the table is left empty.
+        /// The two steps run in one transaction, so if the insert fails the previous rows are kept.
         /// </summary>
         public static void UpdateAll(List<BranchSwitchModel> data)
         {
             SqlSugarClient db = GetDb();
-            db.Deleteable<BranchSwitchModel>().ExecuteCommand();
-            db.Insertable(data).ExecuteCommand();
+            db.Ado.BeginTran();
+            try
+            {
+                db.Deleteable<BranchSwitchModel>().ExecuteCommand();
+                db.Insertable(data).ExecuteCommand();
+                db.Ado.CommitTran();
+            }
+            catch
+            {
+                db.Ado.RollbackTran();
+                throw;
+            }
         }
     }
 }

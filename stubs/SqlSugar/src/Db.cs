@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace SqlSugar
 {
@@ -50,11 +51,15 @@ namespace SqlSugar
     internal static class Db
     {
         private static readonly object sLock = new object();
+        // Between BeginTran and CommitTran or RollbackTran one connection and the lock are held:
+        // that thread's commands run in the transaction, and other threads wait.
+        private static SqliteTransaction sTran;
 
         public static T Run<T>(string connect, Func<SqliteConnection, T> work)
         {
             lock (sLock)
             {
+                if (sTran != null) return work(sTran.Connection);
                 using (var c = new SqliteConnection(connect))
                 {
                     c.Open();
@@ -65,12 +70,30 @@ namespace SqlSugar
 
         public static int InTransaction(SqliteConnection c, Func<int> work)
         {
+            if (sTran != null) return work();
             using (var tx = c.BeginTransaction())
             {
                 int n = work();
                 tx.Commit();
                 return n;
             }
+        }
+
+        public static void BeginTran(string connect)
+        {
+            Monitor.Enter(sLock);
+            var c = new SqliteConnection(connect);
+            c.Open();
+            sTran = c.BeginTransaction();
+        }
+
+        public static void EndTran(bool commit)
+        {
+            var c = sTran.Connection;
+            if (commit) sTran.Commit(); else sTran.Rollback();
+            c.Dispose();
+            sTran = null;
+            Monitor.Exit(sLock);
         }
 
         public static string Q(string name) { return "\"" + name + "\""; }

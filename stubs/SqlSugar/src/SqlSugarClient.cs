@@ -61,6 +61,9 @@ namespace SqlSugar
     {
         int ExecuteCommand(string sql, params SugarParameter[] parameters);
         int ExecuteCommand(string sql, List<SugarParameter> parameters);
+        void BeginTran();
+        void CommitTran();
+        void RollbackTran();
     }
 
     public class SqlSugarClient : IAdo, ICodeFirst
@@ -127,6 +130,10 @@ namespace SqlSugar
         {
             return ExecuteCommand(sql, parameters.ToArray());
         }
+
+        public void BeginTran() { Db.BeginTran(mConnect); }
+        public void CommitTran() { Db.EndTran(true); }
+        public void RollbackTran() { Db.EndTran(false); }
 
         public void InitTables(params Type[] entityTypes)
         {
