@@ -51,11 +51,10 @@ namespace LineData
         public static MealDataModel GetOne(int id)
         {
             var db = GetDb();
-            // Both the log row and its tank group must exist, because First() results are
-            // dereferenced directly.
+            // The log row must exist, because the First() result is dereferenced directly.
             var data = db.Queryable<MealDataModel>().Where(t => t.Id == id).First();
-            // Unlike GetPage, a log whose tank group has been removed cannot be read here.
-            data.TankGroupNo = db.Queryable<TankGroupModel>().Where(t => t.Id == data.TankGroupId).First().No;
+            // As in GetPage, a log whose tank group has been removed shows group number 0.
+            data.TankGroupNo = db.Queryable<TankGroupModel>().Where(t => t.Id == data.TankGroupId).First()?.No ?? 0;
             return data;
         }
     }
