@@ -334,8 +334,8 @@ namespace LineData
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptAscentWaterPump[1], OptCode = OptAscentWaterPump[0], Sort = sort++, });
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptAscentRinsing[1], OptCode = OptAscentRinsing[0], Sort = sort++, });
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptAscentFill[1], OptCode = OptAscentFill[0], Sort = sort++, });
-            opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptGroupLinkIn[1], OptCode = OptGroupLinkIn[0], Sort = sort++, });
-            opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptGroupIn[1], OptCode = OptGroupIn[0], Sort = sort++, });
+            opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptGroupLinkPush[1], OptCode = OptGroupLinkPush[0], Sort = sort++, });
+            opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptGroupPush[1], OptCode = OptGroupPush[0], Sort = sort++, });
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptBranchPushPre[1], OptCode = OptBranchPushPre[0], Sort = sort++, });
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptBranchPush[1], OptCode = OptBranchPush[0], Sort = sort++, });
             opts.Add(new OptModel() { Group = OptGroup.FastFill.Code, OptAction = 1, OptType = 1, OptName = OptBranchOut[1], OptCode = OptBranchOut[0], Sort = sort++, });
