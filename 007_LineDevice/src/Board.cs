@@ -108,6 +108,7 @@ namespace LineDevice
                     if (CanWork)
                     {
                         int errTime = 0;
+                        bool refused = false;
                         if (IsSerial())
                         {
                             // The frame and message id are built once, so every retry resends
@@ -121,13 +122,14 @@ namespace LineDevice
                                 MakeGather(addr, num, true);
                                 Port.Write(ret, 0, ret.Length);
                                 // GetRes returns true on any reply of sufficient length. The
-                                // device's own reject flag, buf[13] == 0, only raises FailCount
-                                // and logs; it does not trigger a retry, so ok can be true even
-                                // when the valve refused.
+                                // device's own reject flag, buf[13] == 0, raises FailCount, logs
+                                // and marks the open as refused; it does not trigger a retry, and
+                                // the refused open is reported as a failure.
                                 ok = GetRes(ret, buf =>
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(string.Format("打开{0:D2}{1:D2}阀{2}失败", addr / 256, addr % 256, num));
                                     }
@@ -157,6 +159,7 @@ namespace LineDevice
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(string.Format("打开{0:D2}{1:D2}阀{2}失败", addr / 256, addr % 256, num));
                                     }
@@ -166,6 +169,7 @@ namespace LineDevice
                                 errTime++;
                             }
                         }
+                        ok = ok && !refused;
                         if (ok)
                         {
                             // errTime > 1 means the first attempt got no reply and a later one
@@ -182,7 +186,7 @@ namespace LineDevice
                                 mValve[addr][num] = ValveParam.VALVE_OPENED;
                             }
                         }
-                        else
+                        else if (!refused)
                         {
                             SendLog(string.Format("打开阀超时，地址：{0:D2}{1:D2}，端口：{2}", addr / 256, addr % 256, num > 1000 ? num.ToString("X4") : num.ToString()));
                             SendErrorLog(string.Format("打开{0:D2}{1:D2}阀{2}超时", addr / 256, addr % 256, num));
@@ -230,6 +234,7 @@ namespace LineDevice
                     if (CanWork)
                     {
                         int errTime = 0;
+                        bool refused = false;
                         if (IsSerial())
                         {
                             byte[] ret = GetCmd(getMessageId(), addr, CmdType.ControlValve, 0, num);
@@ -242,6 +247,7 @@ namespace LineDevice
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(string.Format("关闭{0:D2}{1:D2}阀{2}失败", addr / 256, addr % 256, num));
                                     }
@@ -270,6 +276,7 @@ namespace LineDevice
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(string.Format("关闭{0:D2}{1:D2}阀{2}失败", addr / 256, addr % 256, num));
                                     }
@@ -279,6 +286,7 @@ namespace LineDevice
                                 errTime++;
                             }
                         }
+                        ok = ok && !refused;
                         if (ok)
                         {
                             if (errTime > 1)
@@ -300,7 +308,7 @@ namespace LineDevice
                                 }
                             }
                         }
-                        else
+                        else if (!refused)
                         {
                             SendLog(string.Format("关闭阀超时，地址：{0:D2}{1:D2}，端口：{2}", addr / 256, addr % 256, num > 1000 ? num.ToString("X4") : num.ToString()));
                             SendErrorLog(string.Format("关闭{0:D2}{1:D2}阀{2}超时", addr / 256, addr % 256, num));
