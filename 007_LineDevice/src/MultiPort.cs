@@ -105,9 +105,20 @@ namespace LineDevice
             {
                 int readSize = 32;
                 byte[] buf = new byte[readSize];
-                // A single Read may return fewer than 32 bytes, with the rest left zero. A short
-                // reply can therefore look like buf[13] == 0 and be logged as a failure.
-                stream.Read(buf, 0, readSize);
+                // Reads repeat until at least as many bytes as were sent have arrived (or buf is
+                // full); any unused tail of buf stays zero.
+                int total = 0;
+                int n;
+                do
+                {
+                    n = stream.Read(buf, total, readSize - total);
+                    total += n;
+                }
+                while (n > 0 && total < send.Length && total < readSize);
+                if (total < Math.Min(send.Length, readSize))
+                {
+                    throw new System.IO.IOException();
+                }
                 if (send.Length == 16 && callback != null)
                 {
                     callback(buf);
