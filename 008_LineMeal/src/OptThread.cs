@@ -19,15 +19,16 @@ namespace LineMeal
         /// <param name="task"></param>
         public void Run(Action task)
         {
-            IsCompleted = false;
-            IsError = false;
             //如果任务已经存在。则直接停止
             if (mThread != null)
             {
-                // Starting a new task aborts any previous thread first, so a running task is cut
-                // off rather than waited for.
+                // Starting a new task aborts any previous thread and waits for it to end, so a
+                // running task is cut off and cannot mark the new one as finished or failed.
                 mThread.Abort();
+                mThread.Join();
             }
+            IsCompleted = false;
+            IsError = false;
             //重新开始
             mThread = new System.Threading.Thread(() =>
              {
