@@ -65,6 +65,7 @@ namespace LineMeal.TankStates
                 var watWeight = Context.Params.WashWeight + Job.GetPotWeight();
                 if (Job.GetWeightG() > watWeight)
                 {
+                    Job.NextWeight = watWeight;
                     nextStep();
                 }
                 else
