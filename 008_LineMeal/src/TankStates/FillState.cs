@@ -32,6 +32,10 @@ namespace LineMeal.TankStates
         {
             if (Job.GetBranch().PushStatus == 1)
             {
+                if (IsStart)
+                {
+                    Stop();
+                }
                 nextStep();
                 return;
             }
