@@ -306,12 +306,12 @@ namespace LineMeal.TankStates
         /// </summary>
         public override void Stop()
         {
-            if (Job.GetPlan().Water == WaterStyle.Ascent && Context.Params.IsAscent)
+            if (Job.GetPlan().Water == WaterStyle.Ascent && (Context.Params.IsAscent || IsStart))
             {
                 Job.GatherOpt("停止加回水");
                 Job.OptGroup = OptGroup.WaterAscent.Code;
             }
-            else if (Job.GetPlan().Water == WaterStyle.Hot && Context.Params.IsHot)
+            else if (Job.GetPlan().Water == WaterStyle.Hot && (Context.Params.IsHot || IsStart))
             {
                 Job.GatherOpt("停止加热水");
                 Job.OptGroup = OptGroup.WaterHot.Code;
