@@ -113,15 +113,15 @@ namespace LineMaster.V3
 
 		private void vOpen_Click(object sender, EventArgs e)
 		{
-			// A bad number, a missing board or a device error is caught and dropped, and the
-			// screen shows nothing.
+			// A bad number, a missing board or a device error is caught and shown in a toast.
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, ushort.Parse(vNum.Text));
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -178,8 +178,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, ushort.Parse(vNum.Text));
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -199,8 +200,9 @@ namespace LineMaster.V3
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -218,8 +220,9 @@ namespace LineMaster.V3
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -230,8 +233,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 61440);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -242,8 +246,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 61440);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -271,8 +276,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].SetAddr(addr);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -290,8 +296,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 64000);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -302,8 +309,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 64000);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -314,8 +322,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 62720);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -326,8 +335,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 62720);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
@@ -338,8 +348,9 @@ namespace LineMaster.V3
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
 				LineCore.DeviceManager.Boards[mData.Id].Online(addr);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				LineUI.Toast2.Show(ex.Message);
 			}
 		}
 
