@@ -140,6 +140,11 @@ namespace LineMaster.V3
 		{
 			try
 			{
+				if (vLog.InvokeRequired)
+				{
+					vLog.BeginInvoke(new Action<string>(DeviceBoard_Log), log);
+					return;
+				}
 				// Each line is the local time to the millisecond, a bar, then the message. Any
 				// failure to append is dropped.
 				vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");

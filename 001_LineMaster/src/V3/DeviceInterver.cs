@@ -54,6 +54,10 @@ namespace LineMaster.V3 {
 
         private void DeviceInterver_Log(string log) {
             try {
+                if (vLog.InvokeRequired) {
+                    vLog.BeginInvoke(new Action<string>(DeviceInterver_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             } catch (Exception) { }
         }

@@ -87,6 +87,11 @@ namespace LineMaster.V3
         {
             try
             {
+                if (vLog.InvokeRequired)
+                {
+                    vLog.BeginInvoke(new Action<string>(DeviceMain_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             }
             catch (Exception)

@@ -15,9 +15,6 @@ namespace LineMaster.V3
         public DeviceScale()
         {
             InitializeComponent();
-            // Process-wide switch that lets DeviceScale_Log append to vLog without a thread check,
-            // should the device raise Log off the UI thread.
-            Control.CheckForIllegalCrossThreadCalls = false;
             StartPosition = FormStartPosition.CenterParent;
         }
 
@@ -53,6 +50,11 @@ namespace LineMaster.V3
         {
             try
             {
+                if (vLog.InvokeRequired)
+                {
+                    vLog.BeginInvoke(new Action<string>(DeviceScale_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             }
             catch (Exception)
