@@ -115,6 +115,7 @@ namespace LineDevice
                     if (CanWork)
                     {
                         int timeOut = 0;
+                        bool refused = false;
                         //串口
                         if (IsSerial())
                         {
@@ -132,10 +133,11 @@ namespace LineDevice
                                 ret = GetRes(cmd, buf =>
                                 {
                                     // Byte 13 of the reply is the device's result; zero counts as
-                                    // a failure and is logged, but ret still comes from GetRes, so
-                                    // the recorded state can still become open.
+                                    // a failure: it is logged, and the open is reported as failed
+                                    // without a retry.
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(String.Format("打开阀{0}失败", num));
                                     }
@@ -171,6 +173,7 @@ namespace LineDevice
                                     ret = GetNetRes(netStream, cmd, buf => {
                                         if (buf[13] == 0)
                                         {
+                                            refused = true;
                                             FailCount++;
                                             SendErrorLog(String.Format("打开阀{0}失败", num));
                                         }
@@ -182,6 +185,7 @@ namespace LineDevice
                                 }
                             };
                         }
+                        ret = ret && !refused;
                         if (ret)
                         {
                             // More than one attempt before success means an earlier timeout was
@@ -215,7 +219,7 @@ namespace LineDevice
 
                             SendLog("打开阀" + num + "成功\n");
                         }
-                        else
+                        else if (!refused)
                         {
                             SendLog("打开阀" + num + "超时\n");
                             SendErrorLog(String.Format("打开阀{0}超时", num));
@@ -276,6 +280,7 @@ namespace LineDevice
                     if (CanWork)
                     {
                         int timeOut = 0;
+                        bool refused = false;
 
                         //串口
                         if (IsSerial())
@@ -290,6 +295,7 @@ namespace LineDevice
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         FailCount++;
                                         SendErrorLog(String.Format("关闭阀{0}失败", num));
                                     }
@@ -319,6 +325,7 @@ namespace LineDevice
                                     ret = GetNetRes(netStream, cmd, buf => {
                                         if (buf[13] == 0)
                                         {
+                                            refused = true;
                                             FailCount++;
                                             SendErrorLog(String.Format("关闭阀{0}失败", num));
                                         }
@@ -330,6 +337,7 @@ namespace LineDevice
                                 }
                             };
                         }
+                        ret = ret && !refused;
                         if (ret)
                         {
                             if (timeOut > 1)
@@ -358,7 +366,7 @@ namespace LineDevice
 
                             SendLog("关闭阀" + num + "成功\n");
                         }
-                        else
+                        else if (!refused)
                         {
                             SendLog("关闭阀" + num + "超时\n");
                             SendErrorLog(String.Format("关闭阀{0}超时", num));
