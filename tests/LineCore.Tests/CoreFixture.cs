@@ -65,7 +65,7 @@ namespace LineCore.Tests
             t1.CleanNum = 8; t1.RinsingNum = 9;
             TankData.ToAdd(t1);
             var t2 = tank(2, Group2, m2, v2, s2);
-            t2.FermentId = fermentId; t2.AscentId = AscentId; t2.DosingId = DosingId;
+            t2.FermentId = fermentId; t2.AscentId = AscentId; t2.DosingId = DosingId; t2.HotNum = 9;
             TankData.ToAdd(t2);
             Tank2 = TankData.GetList(Group2)[0];
             TowerId = TowerData.ToAdd(new TowerModel { No = 1, MainId = m2, OutNum = 14 });

@@ -146,6 +146,11 @@ namespace LineCore.Tests
             Assert.Equal("", LogicApi.AutoCleanPipe(t, 0.5, new List<int> { F.Branch3 }));
             Assert.True(Until(() => !ctx.IsWork(t.No), 60));
             Assert.True(F.Sent("board", F.Board, "open", 3, 6) && F.Sent("board", F.Board, "open", 3, 7));
+
+            // half the water hot: the hot step closes the hot valve it opened
+            Assert.Equal("", LogicApi.AutoMakeFerment(t, 5, 1, 0, -1, false, 50));
+            Assert.True(Until(() => !ctx.IsWork(t.No), 60));
+            Assert.True(F.Sent("main", F.Main2, "open", 2560, 9) && F.Sent("main", F.Main2, "close", 2560, 9));
         }
 
         [Fact]

@@ -30,6 +30,11 @@ namespace LineData.Tests
             Assert.Equal("51", ConfigData.GetOne(ConfigData.DB_VERSION));
             Assert.Equal(34, ConfigData.GetOp().Count);
             Assert.Equal(398, OptData.GetAll().Count);
+            // each operation group's close run addresses the devices its open run switched
+            foreach (var g in OptData.GetAll().GroupBy(o => o.Group))
+            {
+                Assert.Equal(g.Where(o => o.OptType == 0).Select(o => o.OptCode).OrderBy(c => c), g.Where(o => o.OptType == 1).Select(o => o.OptCode).OrderBy(c => c));
+            }
             Assert.Equal(180, FeedData.GetList().Count);
             // Every other table exists and is empty.
             Assert.Empty(ComData.GetList());
