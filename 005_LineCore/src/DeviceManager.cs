@@ -16,7 +16,7 @@ namespace LineCore
         /// All device maps are keyed by ComData Id. They are rebuilt only on the device thread when
         /// mUpdateCom is set.
         /// </summary>
-        private static Dictionary<int, Ww> mScales = new Dictionary<int, Ww>();
+        private static Dictionary<int, ScaleDevice> mScales = new Dictionary<int, ScaleDevice>();
         private static Dictionary<int, Inverter> mInverters = new Dictionary<int, Inverter>();
         private static Dictionary<int, Tank> mMains = new Dictionary<int, Tank>();
         private static Dictionary<int, Board> mBoards = new Dictionary<int, Board>();
@@ -35,7 +35,7 @@ namespace LineCore
         {
             get { return mSignals; }
         }
-        public static Dictionary<int, Ww> Scales
+        public static Dictionary<int, ScaleDevice> Scales
         {
             get { return mScales; }
         }

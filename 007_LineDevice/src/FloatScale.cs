@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace LineDevice
 {
-    public class FloatScale : Ww
+    public class FloatScale : ScaleDevice
     {
         private Thread mThread;
         private const int SLEEP_TIME = 50;

@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace LineDevice
 {
-    public class RegisterScale : Ww
+    public class RegisterScale : ScaleDevice
     {
         private Thread mThread;
         private const int SLEEP_TIME = 50;

@@ -104,7 +104,7 @@ namespace LineDevice.Tests
         {
             int port = brand == "Xk2" ? sim.Xk2 : sim.Ind2;
             sim.Ask("weight " + port + " 123.45");
-            Ww scale = brand == "Xk2" ? (Ww)new Xk2() : new Ind2();
+            ScaleDevice scale = brand == "Xk2" ? (ScaleDevice)new Xk2() : new Ind2();
             try
             {
                 double gathered = 0;

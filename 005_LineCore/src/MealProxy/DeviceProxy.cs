@@ -254,7 +254,7 @@ namespace LineCore.MealProxy
                 //仪表
                 if (tank.ScaleId > 0)
                 {
-                    LineDevice.Ww scale = DeviceManager.Scales[tank.ScaleId];
+                    LineDevice.ScaleDevice scale = DeviceManager.Scales[tank.ScaleId];
                     scale.No = tank.No;
                     scale.Gather += scale_Gather;
                 }
@@ -337,7 +337,7 @@ namespace LineCore.MealProxy
 
             if (tank.ScaleId > 0)
             {
-                LineDevice.Ww scale = DeviceManager.Scales[tank.ScaleId];
+                LineDevice.ScaleDevice scale = DeviceManager.Scales[tank.ScaleId];
                 scale.No = tank.No;
                 scale.Gather -= scale_Gather;
             }
