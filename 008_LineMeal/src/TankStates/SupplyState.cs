@@ -16,12 +16,12 @@ namespace LineMeal.TankStates
         {
             // Stays 0 when the line is neither fast nor ascent, so the first IsAscentUp check
             // decides against a zero target.
-            double nSvg = 0;
+            double targetWeight = 0;
             //如果是快速回水,仅计算落桶罐
             if(Context.IsFast())
             {
                 //快速罐体计算跟平时满加水一样
-                nSvg = Job.GetAscentPotWeight() + Job.GetAdvance().PipeLen* Context.Params.UnitWaterWeight /100 ;
+                targetWeight = Job.GetAscentPotWeight() + Job.GetAdvance().PipeLen* Context.Params.UnitWaterWeight /100 ;
             }
             //常规的回水工序,需要计算终点称重
             else if(Context.IsAscent())
@@ -32,14 +32,14 @@ namespace LineMeal.TankStates
                 {
                     // With a main-line unit weight, the main length is weighted by it times 10
                     // instead of by the general water weight per 100.
-                    nSvg= Job.GetAscentPotWeight() + Job.GetAdvance().PipeLen * Context.Params.UnitWaterWeight / 100 + Job.GetAdvance().TotalMainLen*Job.GetBranch().MainUnitWeight*10;
+                    targetWeight= Job.GetAscentPotWeight() + Job.GetAdvance().PipeLen * Context.Params.UnitWaterWeight / 100 + Job.GetAdvance().TotalMainLen*Job.GetBranch().MainUnitWeight*10;
                 }
                 //没有就按默认值计算
                 else
                 {
                     // Without one, pipe and main lengths are summed and both use the general unit
                     // water weight.
-                    nSvg = Job.GetAscentPotWeight() + (Job.GetAdvance().PipeLen + Job.GetAdvance().TotalMainLen) * Context.Params.UnitWaterWeight / 100;
+                    targetWeight = Job.GetAscentPotWeight() + (Job.GetAdvance().PipeLen + Job.GetAdvance().TotalMainLen) * Context.Params.UnitWaterWeight / 100;
                 }
             }
 
@@ -48,7 +48,7 @@ namespace LineMeal.TankStates
             if (!mHasJudge)
             {
                 //已有足够回水
-                if (Context.IsAscentUp(Job.TankIndex, nSvg ))
+                if (Context.IsAscentUp(Job.TankIndex, targetWeight ))
                 {
                     nextStep();
                     return;
@@ -64,7 +64,7 @@ namespace LineMeal.TankStates
                 IsStart = true;
                 // The target is fixed here; later checks use Job.NextWeight, not a recomputed
                 // value.
-                Job.NextWeight = nSvg;
+                Job.NextWeight = targetWeight;
                 // No in-flight allowance for water, unlike dosing.
                 Job.FlyWeight =  0;
                 Job.Speed = Context.Params.SupplySpeed;
