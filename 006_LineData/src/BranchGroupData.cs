@@ -94,7 +94,7 @@ namespace LineData
         /// True while any branch still belongs to this group. Check this before DeleteOne, which
         /// removes only the group row.
         /// </summary>
-        public static bool HasR(int id)
+        public static bool HasRelation(int id)
         {
             return GetDb().Queryable<BranchModel>().Where(t => t.GroupId == id).Count() > 0;
         }

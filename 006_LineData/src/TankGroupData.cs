@@ -69,7 +69,7 @@ namespace LineData
         /// <summary>
         /// True when any branch group points to this tank group through TankGroupId.
         /// </summary>
-        public static bool HasR(int id)
+        public static bool HasRelation(int id)
         {
             var nCount = GetDb().Queryable<BranchGroupModel>().Where(t => t.TankGroupId == id).Count();
             return nCount > 0;

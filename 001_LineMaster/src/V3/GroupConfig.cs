@@ -48,7 +48,7 @@ namespace LineMaster.V3
             };
             vTank.Delete = x =>
             {
-                if (TankGroupData.HasR(((TankGroupModel)x).Id))
+                if (TankGroupData.HasRelation(((TankGroupModel)x).Id))
                     return "有关联分路组，不能删除！";
                 TankGroupData.DeleteOne(((TankGroupModel)x).Id);
                 NetManager.UpdateTankGroup();
@@ -94,7 +94,7 @@ namespace LineMaster.V3
             };
             vBranch.Delete = x =>
             {
-                if (BranchGroupData.HasR(((BranchGroupModel)x).Id))
+                if (BranchGroupData.HasRelation(((BranchGroupModel)x).Id))
                     return "有关联分路，不能删除！";
                 BranchGroupData.DeleteOne(((BranchGroupModel)x).Id);
                 NetManager.UpdateBranchGroup();
