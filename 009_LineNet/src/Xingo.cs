@@ -16,7 +16,7 @@ namespace LineNet
         {
             // Frame layout: 4-byte body length, then 4-byte message id, then the protobuf body.
             // For a 10-byte body the frame is 18 bytes.
-            var content = SerizlizeMsg(msg);
+            var content = SerializeMsg(msg);
             var req = new byte[content.Length + 8];
             // BitConverter uses the machine's byte order, which is little-endian on the usual .NET
             // Framework hosts, so the server must read it the same way.
@@ -53,7 +53,7 @@ namespace LineNet
             // The body is the Len bytes after the 8-byte header; bytes of a following frame are left out.
             var content = new byte[ret.Len];
             Array.Copy(data, 2 * sizeof(int), content, 0, ret.Len);
-            ret.Msg = DeSerizlizeMsg<T>(content);
+            ret.Msg = DeserializeMsg<T>(content);
             return ret;
         }
 
@@ -84,13 +84,13 @@ namespace LineNet
         /// 序列化消息
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="meg"></param>
+        /// <param name="msg"></param>
         /// <returns></returns>
-        public static byte[] SerizlizeMsg<T>(T meg)
+        public static byte[] SerializeMsg<T>(T msg)
         {
             using (var stream = new System.IO.MemoryStream())
             {
-                ProtoBuf.Serializer.Serialize(stream, meg);
+                ProtoBuf.Serializer.Serialize(stream, msg);
 
                 var buff = new byte[stream.Length];
                 stream.Position = 0;
@@ -107,7 +107,7 @@ namespace LineNet
         /// <typeparam name="T"></typeparam>
         /// <param name="msg"></param>
         /// <returns></returns>
-        public static T DeSerizlizeMsg<T>(byte[] msg)
+        public static T DeserializeMsg<T>(byte[] msg)
         {
             using (var stream = new System.IO.MemoryStream())
             {
