@@ -126,7 +126,7 @@ namespace LineMaster.Controls
             this.Margin = new System.Windows.Forms.Padding(10);
             this.Name = "SampleCard";
             this.Size = new System.Drawing.Size(200, 200);
-            this.Load += new System.EventHandler(this.ModeCard_Load);
+            this.Load += new System.EventHandler(this.SampleCard_Load);
             this.vTop.ResumeLayout(false);
             this.vTop.PerformLayout();
             this.ResumeLayout(false);

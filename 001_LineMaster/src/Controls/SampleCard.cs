@@ -17,7 +17,7 @@ namespace LineMaster.Controls
             LineCore.MealManager.UpdateMeal();
         }
 
-        private void ModeCard_Load(object sender, EventArgs e)
+        private void SampleCard_Load(object sender, EventArgs e)
         {
 
         }

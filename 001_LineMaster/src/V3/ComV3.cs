@@ -57,7 +57,7 @@ namespace LineMaster.V3
             vList.AutoGenerateColumns = false;
         }
 
-        private void Menu_Load(object sender, EventArgs e)
+        private void ComV3_Load(object sender, EventArgs e)
         {
             loadData();
         }
@@ -545,7 +545,7 @@ namespace LineMaster.V3
             this.Font = new Font("微软雅黑", 15F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.Name = "ComV3";
             this.Size = new Size(900, 800);
-            this.Load += new EventHandler(this.Menu_Load);
+            this.Load += new EventHandler(this.ComV3_Load);
             this.vHead.ResumeLayout(false);
             ((ISupportInitialize)(this.vEdit)).EndInit();
             ((ISupportInitialize)(this.vList)).EndInit();

@@ -257,7 +257,7 @@ namespace LineMaster.V3
 			}
 		}
 
-		private void DeviceMain_FormClosed(object sender, FormClosedEventArgs e)
+		private void DeviceBoard_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			try
 			{
@@ -756,7 +756,7 @@ namespace LineMaster.V3
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "DeviceBoard";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceMain_FormClosed);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceBoard_FormClosed);
 			this.Load += new System.EventHandler(this.DeviceBoard_Load);
 			((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
 			this.vTop.ResumeLayout(false);

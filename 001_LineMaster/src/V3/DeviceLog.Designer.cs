@@ -134,7 +134,7 @@ namespace LineMaster.V3 {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "DeviceLog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.TankValve_Load);
+            this.Load += new System.EventHandler(this.DeviceLog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
             this.ResumeLayout(false);
 

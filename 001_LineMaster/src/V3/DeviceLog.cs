@@ -35,7 +35,7 @@ namespace LineMaster.V3 {
         /// Columns are set before the first load so the rows bind to the CreatedTime and Text
         /// fields.
         /// </summary>
-        private void TankValve_Load(object sender, EventArgs e) {
+        private void DeviceLog_Load(object sender, EventArgs e) {
             List<DataGridViewColumnEntity> cols = new List<DataGridViewColumnEntity>();
             cols.Add(new DataGridViewColumnEntity {
                 DataField = "CreatedTime",

@@ -462,7 +462,7 @@ namespace LineMaster.V3
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "DeviceMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceBoard_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceMain_FormClosed);
             this.Load += new System.EventHandler(this.DeviceMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
             this.vTop.ResumeLayout(false);

@@ -195,7 +195,7 @@ namespace LineMaster.V3
             }
         }
 
-        private void DeviceBoard_FormClosed(object sender, FormClosedEventArgs e)
+        private void DeviceMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {

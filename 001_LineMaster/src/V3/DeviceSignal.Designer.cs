@@ -234,7 +234,7 @@ namespace LineMaster.V3
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "DeviceSignal";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceScale_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DeviceSignal_FormClosed);
             this.Load += new System.EventHandler(this.DeviceSignal_Load);
             ((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
             this.vTop.ResumeLayout(false);

@@ -29,7 +29,7 @@ namespace LineMaster.V3
             // Without SetData before load, nothing subscribes and no timer runs.
             if(mData != null)
             {
-                ((Rs485)DeviceManager.Signals[mData.Id]).Log += DeviceScale_Log;
+                ((Rs485)DeviceManager.Signals[mData.Id]).Log += DeviceSignal_Log;
                 mTimer = new Timer { Interval = 200};
                 mTimer.Tick += MTimer_Tick;
                 mTimer.Start();
@@ -60,13 +60,13 @@ namespace LineMaster.V3
             }
         }
 
-        private void DeviceScale_Log(string log)
+        private void DeviceSignal_Log(string log)
         {
             try
             {
                 if (vLog.InvokeRequired)
                 {
-                    vLog.BeginInvoke(new Action<string>(DeviceScale_Log), log);
+                    vLog.BeginInvoke(new Action<string>(DeviceSignal_Log), log);
                     return;
                 }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
@@ -91,7 +91,7 @@ namespace LineMaster.V3
 
         private void vClearLog_Click(object sender, EventArgs e) => vLog.Text = string.Empty;
 
-        private void DeviceScale_FormClosed(object sender, FormClosedEventArgs e)
+        private void DeviceSignal_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
@@ -100,7 +100,7 @@ namespace LineMaster.V3
                     // Matches Load: mTimer exists only when mData was set. Unsubscribing stops the
                     // device calling into a closed form.
                     mTimer.Stop();
-                    ((Rs485)DeviceManager.Signals[mData.Id]).Log -= DeviceScale_Log;
+                    ((Rs485)DeviceManager.Signals[mData.Id]).Log -= DeviceSignal_Log;
                 }
             }
             catch (Exception)

@@ -164,7 +164,7 @@ namespace LineMaster.V3
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "MealDataDetail";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.TankValve_Load);
+            this.Load += new System.EventHandler(this.MealDataDetail_Load);
             ((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vList)).EndInit();
             this.ResumeLayout(false);

@@ -31,7 +31,7 @@ namespace LineMaster.V3
             Close();
         }
 
-        private void TankValve_Load(object sender, EventArgs e)
+        private void MealDataDetail_Load(object sender, EventArgs e)
         {
             mRenewTime = int.Parse(ConfigData.GetOne("RENEW_TIME"));
             vPage.ShowSourceChanged += VPage_ShowSourceChanged;

@@ -93,7 +93,7 @@ namespace LineMaster.V3
             }
         }
 
-        private void TankFunc_Load(object sender, EventArgs e)
+        private void MealFunc_Load(object sender, EventArgs e)
         {
             freshView();
             mTimer = new Timer();

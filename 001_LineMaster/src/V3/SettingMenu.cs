@@ -73,7 +73,7 @@ namespace LineMaster.V3
             vMenu.SelectedIndex = index;
         }
 
-        private void Menu_Load(object sender, EventArgs e)
+        private void SettingMenu_Load(object sender, EventArgs e)
         {
             freshMenu(0);
         }
@@ -176,7 +176,7 @@ namespace LineMaster.V3
             this.DoubleBuffered = true;
             this.Name = "SettingMenu";
             this.Size = new System.Drawing.Size(900, 800);
-            this.Load += new System.EventHandler(this.Menu_Load);
+            this.Load += new System.EventHandler(this.SettingMenu_Load);
             this.ResumeLayout(false);
         }
     }

@@ -118,7 +118,7 @@ namespace LineMaster.V3
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "UserLog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.ManualLog_Load);
+            this.Load += new System.EventHandler(this.UserLog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.vBack)).EndInit();
             this.ResumeLayout(false);
 

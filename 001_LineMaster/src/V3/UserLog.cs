@@ -27,7 +27,7 @@ namespace LineMaster.V3
         /// Rows per page, used both for fetching a page and for computing the page count.
         /// </summary>
         int mPageSize = 12; 
-        private void ManualLog_Load(object sender, EventArgs e)
+        private void UserLog_Load(object sender, EventArgs e)
         {
             var head = new List<HZH_Controls.Controls.DataGridViewColumnEntity>
             {
