@@ -1,6 +1,4 @@
 using HZH_Controls.Controls;
-using LineData.Model;
-using LineDevice.Dbt;
 using LineMaster.Controls;
 using LineZenvovan;
 using System;

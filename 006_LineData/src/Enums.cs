@@ -51,19 +51,3 @@ namespace LineData.Enums
         public const int PLC = ComData.TYPE_MAIN;
     }
 }
-
-namespace LineData.Model
-{
-    /// <summary>
-    /// SysConfig 引用此命名空间，其中无被使用的类型
-    /// </summary>
-    public static class ModelNamespace { }
-}
-
-namespace LineData.Constant
-{
-    /// <summary>
-    /// AscentFunc 引用此命名空间，其中无被使用的类型
-    /// </summary>
-    public static class ConstantNamespace { }
-}

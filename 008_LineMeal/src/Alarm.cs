@@ -55,8 +55,3 @@ namespace LineMeal
         ChargeClean = 12
     }
 }
-
-// 料塔引擎:FermentState/MixState引用此命名空间,其中暂无类型
-namespace TowerEngine
-{
-}

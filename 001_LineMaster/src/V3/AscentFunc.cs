@@ -1,6 +1,5 @@
 using DmUI;
 using LineData;
-using LineData.Constant;
 using LineData.Models;
 using LineMaster.Properties;
 using System;

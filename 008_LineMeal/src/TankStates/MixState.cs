@@ -1,7 +1,6 @@
 using LineData;
 using LineData.Models;
 using System;
-using TowerEngine;
 
 namespace LineMeal.TankStates
 {
