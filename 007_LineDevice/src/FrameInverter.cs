@@ -211,7 +211,7 @@ namespace LineDevice
                     {
                         MakeGather(0);
                         //BCC校验：所有byte的异或运算
-                        byte[] cmd = new byte[] { STX, LGE, ADR, FUN_BRAKE[0], FUN_BRAKE[1], 0x00, 0x00, (byte)0x35 };
+                        byte[] cmd = new byte[] { STX, LGE, ADR, FUN_BRAKE[0], FUN_BRAKE[1], 0x00, 0x00, 0x35 };
 
                         int timeOut = 0;
                         //串口

@@ -42,7 +42,7 @@ namespace LineMaster.Controls
                     {
                         // If the scale is not an Rs485, this cast throws, and the rest of this
                         // update is skipped.
-                        if (!((LineDevice.Rs485)LineCore.DeviceManager.Scales[mData.ScaleId]).CanWork || LineCore.DeviceManager.Scales[mData.ScaleId].IsFault)
+                        if (!LineCore.DeviceManager.Scales[mData.ScaleId].CanWork || LineCore.DeviceManager.Scales[mData.ScaleId].IsFault)
                         {
                             vWeight.Text = "无信号";
                         }

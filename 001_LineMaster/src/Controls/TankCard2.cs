@@ -32,7 +32,7 @@ namespace LineMaster.Controls
                 if (LineCore.DeviceManager.Scales.ContainsKey(mData.ScaleId))
                 {
                     var scale = LineCore.DeviceManager.Scales[mData.ScaleId];
-                    vWeight.Text = !((LineDevice.Rs485)scale).CanWork || scale.IsFault ? "无信号" : $"{scale.Weight:f2}KG";
+                    vWeight.Text = !scale.CanWork || scale.IsFault ? "无信号" : $"{scale.Weight:f2}KG";
                 }
                 else
                 {

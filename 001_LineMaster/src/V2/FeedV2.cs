@@ -58,8 +58,8 @@ namespace LineMaster.V2
             List<LineData.Models.FeedModel> list = LineData.FeedData.GetList("NORMAL");
             // Clearing the binding first makes the grid drop its old rows before binding the
             // freshly read list.
-            this.vFeed.DataSource = (object)null;
-            this.vFeed.DataSource = (object)list;
+            this.vFeed.DataSource = null;
+            this.vFeed.DataSource = list;
             Series series = this.vChart.Series[0];
             series.Points.Clear();
             foreach (LineData.Models.FeedModel item in list)

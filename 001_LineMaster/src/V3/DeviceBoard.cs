@@ -131,8 +131,8 @@ namespace LineMaster.V3
 			// logged.
 			if (mData != null)
 			{
-				((LineDevice.Rs485)LineCore.DeviceManager.Boards[mData.Id]).Log += new Action<string>(DeviceBoard_Log);
-				((LineDevice.Rs485)LineCore.DeviceManager.Boards[mData.Id]).IsDebug = true;
+				LineCore.DeviceManager.Boards[mData.Id].Log += new Action<string>(DeviceBoard_Log);
+				LineCore.DeviceManager.Boards[mData.Id].IsDebug = true;
 			}
 		}
 
@@ -265,8 +265,8 @@ namespace LineMaster.V3
 				// the handler added on load. IsDebug is turned back off.
 				if (mData != null)
 				{
-					((LineDevice.Rs485)LineCore.DeviceManager.Boards[mData.Id]).Log -= new Action<string>(DeviceBoard_Log);
-					((LineDevice.Rs485)LineCore.DeviceManager.Boards[mData.Id]).IsDebug = false;
+					LineCore.DeviceManager.Boards[mData.Id].Log -= new Action<string>(DeviceBoard_Log);
+					LineCore.DeviceManager.Boards[mData.Id].IsDebug = false;
 				}
 			}
 			catch (Exception)

@@ -33,8 +33,8 @@ namespace LineMaster.V3 {
         private void DeviceInterver_Load(object sender, EventArgs e) {
             if(mData != null) {
                 var inverter = LineCore.DeviceManager.Inverters[mData.Id];
-                ((LineDevice.Rs485)inverter).Log += DeviceInterver_Log;
-                ((LineDevice.Rs485)inverter).IsDebug = true;
+                inverter.Log += DeviceInterver_Log;
+                inverter.IsDebug = true;
             }
         }
 
@@ -84,8 +84,8 @@ namespace LineMaster.V3 {
             try {
                 if(mData != null) {
                     var inverter = LineCore.DeviceManager.Inverters[mData.Id];
-                    ((LineDevice.Rs485)inverter).Log -= DeviceInterver_Log;
-                    ((LineDevice.Rs485)inverter).IsDebug = false;
+                    inverter.Log -= DeviceInterver_Log;
+                    inverter.IsDebug = false;
                 }
             } catch (Exception) { }
         }

@@ -78,8 +78,8 @@ namespace LineMaster.V3
             // the device keeps calling into this closed form.
             if (mData != null)
             {
-                ((Rs485)DeviceManager.Mains[mData.Id]).Log += DeviceMain_Log;
-                ((Rs485)DeviceManager.Mains[mData.Id]).IsDebug = true;
+                DeviceManager.Mains[mData.Id].Log += DeviceMain_Log;
+                DeviceManager.Mains[mData.Id].IsDebug = true;
             }
         }
 
@@ -201,8 +201,8 @@ namespace LineMaster.V3
             {
                 if (mData != null)
                 {
-                    ((Rs485)DeviceManager.Mains[mData.Id]).Log -= DeviceMain_Log;
-                    ((Rs485)DeviceManager.Mains[mData.Id]).IsDebug = false;
+                    DeviceManager.Mains[mData.Id].Log -= DeviceMain_Log;
+                    DeviceManager.Mains[mData.Id].IsDebug = false;
                 }
             }
             catch (Exception)

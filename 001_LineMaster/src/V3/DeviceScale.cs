@@ -26,7 +26,7 @@ namespace LineMaster.V3
             // SetData must run before load; with null data nothing subscribes and no timer starts.
             if (mData != null)
             {
-                ((Rs485)DeviceManager.Scales[mData.Id]).Log += DeviceScale_Log;
+                DeviceManager.Scales[mData.Id].Log += DeviceScale_Log;
                 mTimer = new Timer { Interval = 200 };
                 mTimer.Tick += MTimer_Tick;
                 mTimer.Start();
@@ -86,7 +86,7 @@ namespace LineMaster.V3
                     // mTimer exists only when mData was set at load. Unsubscribing stops the
                     // device calling into a closed form.
                     mTimer.Stop();
-                    ((Rs485)DeviceManager.Scales[mData.Id]).Log -= DeviceScale_Log;
+                    DeviceManager.Scales[mData.Id].Log -= DeviceScale_Log;
                 }
             }
             catch (Exception)

@@ -29,7 +29,7 @@ namespace LineMaster.V3
             // Without SetData before load, nothing subscribes and no timer runs.
             if(mData != null)
             {
-                ((Rs485)DeviceManager.Signals[mData.Id]).Log += DeviceSignal_Log;
+                DeviceManager.Signals[mData.Id].Log += DeviceSignal_Log;
                 mTimer = new Timer { Interval = 200};
                 mTimer.Tick += MTimer_Tick;
                 mTimer.Start();
@@ -100,7 +100,7 @@ namespace LineMaster.V3
                     // Matches Load: mTimer exists only when mData was set. Unsubscribing stops the
                     // device calling into a closed form.
                     mTimer.Stop();
-                    ((Rs485)DeviceManager.Signals[mData.Id]).Log -= DeviceSignal_Log;
+                    DeviceManager.Signals[mData.Id].Log -= DeviceSignal_Log;
                 }
             }
             catch (Exception)

@@ -25,9 +25,8 @@ namespace LineData.Models
             // directly.
             this.SpeedData = new SpeedInfo();
             this.WaterData = new WaterInfo();
-            // The default house type is the first entry of BranchData.MOLD, cast to string, so
-            // that entry must be a string or construction throws.
-            this.Mold = (string)BranchData.MOLD[0];
+            // The default house type is the first entry of BranchData.MOLD.
+            this.Mold = BranchData.MOLD[0];
         }
 
         /// <summary>
