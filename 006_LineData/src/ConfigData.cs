@@ -243,10 +243,9 @@ namespace LineData
             var db = GetDb();
             // StartsWith on the OP prefix selects the per-group permission rows. ToDictionary
             // throws if two rows share a key.
-            var l = db.Queryable<ConfigModel>()
+            return db.Queryable<ConfigModel>()
                 .Where(t => t.Key.StartsWith(OP))
                 .ToDictionary(it => it.Key, it => it.Value);
-            return l;
         }
 
         /**
@@ -285,9 +284,8 @@ namespace LineData
         {
             // Returns every row, permission entries included, keyed by setting name.
             var db = GetDb();
-            var l = db.Queryable<ConfigModel>()
+            return db.Queryable<ConfigModel>()
                 .ToDictionary(it => it.Key, it => it.Value);
-            return l;
         }
 
         /**
@@ -298,10 +296,9 @@ namespace LineData
             var db = GetDb();
             // The key list is turned into an IN condition; an empty list returns an empty
             // dictionary.
-            var l = db.Queryable<ConfigModel>()
+            return db.Queryable<ConfigModel>()
                 .Where(t => keys.Contains(t.Key))
                 .ToDictionary(it => it.Key, it => it.Value);
-            return l;
         }
 
         /**

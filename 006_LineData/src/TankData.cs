@@ -18,11 +18,11 @@ namespace LineData
             var db = GetDb();
             // The left join keeps tanks whose group row is missing, and sorting by group number
             // before tank number lists tanks group by group.
-            var q = db.Queryable<TankModel, TankGroupModel>((w, t) => new JoinQueryInfos(
+            return db.Queryable<TankModel, TankGroupModel>((w, t) => new JoinQueryInfos(
             JoinType.Left, w.GroupId == t.Id
             )).OrderBy((w, t) => t.No)
-             .OrderBy((w, t) => w.No);
-            return q.ToList();
+             .OrderBy((w, t) => w.No)
+             .ToList();
         }
 
         /// <summary>

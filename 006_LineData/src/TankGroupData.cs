@@ -71,8 +71,7 @@ namespace LineData
         /// </summary>
         public static bool HasRelation(int id)
         {
-            var nCount = GetDb().Queryable<BranchGroupModel>().Where(t => t.TankGroupId == id).Count();
-            return nCount > 0;
+            return GetDb().Queryable<BranchGroupModel>().Where(t => t.TankGroupId == id).Count() > 0;
         }
         public static void DeleteOne(int id)
         {

@@ -103,14 +103,12 @@ namespace LineDevice
                 param,
                 addrOrValue[1],
                 addrOrValue[0],
-                (byte)0x00,
-                (byte)0x00,
+                0x00,
+                0x00,
                 END
             };
 
-            byte[] res = getBcc(buf);
-
-            return res;
+            return getBcc(buf);
         }
 
         //****************************下发指令长度为 0x0E 的命令帧*************//
@@ -149,9 +147,7 @@ namespace LineDevice
                 END
             };
 
-            byte[] res = getBcc(buf);
-
-            return res;
+            return getBcc(buf);
         }
 
         //****************************下发指令长度为 0x0E 的命令帧*************//
@@ -196,9 +192,7 @@ namespace LineDevice
                 END
             };
 
-            byte[] res = getBcc(buf);
-
-            return res;
+            return getBcc(buf);
         }
 
         //****************************下发指令长度为 0x0E 的命令帧*************//
@@ -249,9 +243,7 @@ namespace LineDevice
                 END
             };
 
-            byte[] res = getBcc(buf);
-
-            return res;
+            return getBcc(buf);
         }
 
     }
