@@ -498,11 +498,11 @@ namespace LineCore
         {
             foreach (var one in mMains)
             {
-                one.Value.CloseValve(0xFF00);
+                one.Value.CloseValve(Tank.ALL_VALVE);
             }
             foreach (var one in mBoards)
             {
-                one.Value.BroadcastClose(0xF000);
+                one.Value.BroadcastClose(Board.ALL_VALVE);
             }
             foreach (var one in mInverters)
             {

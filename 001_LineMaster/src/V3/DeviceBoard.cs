@@ -236,7 +236,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 61440);
+				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, LineDevice.Board.ALL_VALVE);
 			}
 			catch (Exception ex)
 			{
@@ -249,7 +249,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 61440);
+				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, LineDevice.Board.ALL_VALVE);
 			}
 			catch (Exception ex)
 			{
@@ -299,7 +299,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 64000);
+				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, LineDevice.Board.START_VALVE);
 			}
 			catch (Exception ex)
 			{
@@ -312,7 +312,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 64000);
+				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, LineDevice.Board.START_VALVE);
 			}
 			catch (Exception ex)
 			{
@@ -325,7 +325,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, 62720);
+				LineCore.DeviceManager.Boards[mData.Id].OpenValve(addr, LineDevice.Board.END_VALVE);
 			}
 			catch (Exception ex)
 			{
@@ -338,7 +338,7 @@ namespace LineMaster.V3
 			try
 			{
 				ushort addr = LineUI.ViewHelper.NumToAddr(int.Parse(vAddr.Text));
-				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, 62720);
+				LineCore.DeviceManager.Boards[mData.Id].CloseValve(addr, LineDevice.Board.END_VALVE);
 			}
 			catch (Exception ex)
 			{

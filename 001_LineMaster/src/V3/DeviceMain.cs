@@ -173,9 +173,9 @@ namespace LineMaster.V3
         {
             try
             {
-                // Passes 0xff00 in place of a port number; this single call is all the open-all
-                // button sends.
-                DeviceManager.Mains[mData.Id].OpenValve(0xff00);
+                // Passes Tank.ALL_VALVE in place of a port number; this single call is all the
+                // open-all button sends.
+                DeviceManager.Mains[mData.Id].OpenValve(LineDevice.Tank.ALL_VALVE);
             }
             catch (Exception ex)
             {
@@ -187,7 +187,7 @@ namespace LineMaster.V3
         {
             try
             {
-                DeviceManager.Mains[mData.Id].CloseValve(0xff00);
+                DeviceManager.Mains[mData.Id].CloseValve(LineDevice.Tank.ALL_VALVE);
             }
             catch (Exception ex)
             {
