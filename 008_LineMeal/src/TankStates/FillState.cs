@@ -87,7 +87,7 @@ namespace LineMeal.TankStates
                 Job.IsFillAlarm = true;
                 Job.Suspend();
                 var alarm = string.Format("罐[{0}]注回水报警", Context.TankList[Job.TankIndex].No);
-                LogData.Add("ALARM", 9, alarm);
+                LogData.Add("ALARM", (int)Alarm.Fill, alarm);
                 Context.NetProxy.UploadLog(alarm);
 
             }

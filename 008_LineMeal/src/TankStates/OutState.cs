@@ -276,7 +276,7 @@ namespace LineMeal.TankStates
                         Job.IsOutAlarm = true;
                         Job.Suspend();
                         var alarm = string.Format("罐[{0}]下料报警,分路[{1}],料口[{2}]", Context.TankList[Job.TankIndex].No, Job.BranchNo[Job.WorkIndex], Job.FieldIndex+1);
-                        LogData.Add("ALARM", 4, alarm);
+                        LogData.Add("ALARM", (int)Alarm.Out, alarm);
                         Context.NetProxy.UploadLog(alarm);
                     }
                 }
@@ -358,7 +358,7 @@ namespace LineMeal.TankStates
                         Job.IsOutAlarm = true;
                         Job.Suspend();
                         var alarm = string.Format("罐[{0}]下料报警,分路[{1}],料口[{2}]", Context.TankList[Job.TankIndex].No, Job.BranchNo[Job.WorkIndex], Job.FieldIndex + 1);
-                        LogData.Add("ALARM", 4, alarm);
+                        LogData.Add("ALARM", (int)Alarm.Out, alarm);
                         Context.NetProxy.UploadLog(alarm);
                     }
                 }

@@ -42,7 +42,7 @@ namespace LineMeal.TankStates
                 Job.IsWaterAlarm = true;
                 Job.Suspend();
                 var alarm = string.Format("罐[{0}]加清水报警", Context.TankList[Job.TankIndex].No);
-                LogData.Add("ALARM", 1, alarm);
+                LogData.Add("ALARM", (int)Alarm.Water, alarm);
                 Context.NetProxy.UploadLog(alarm);
 
             }

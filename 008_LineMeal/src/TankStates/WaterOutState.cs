@@ -113,7 +113,7 @@ namespace LineMeal.TankStates
                     Job.IsWaterOutAlarm = true;
                     Job.Suspend();
                     var alarm = string.Format("罐[{0}]下水报警,分路[{1}],料口[{2}]", Context.TankList[Job.TankIndex].No, Job.BranchNo[Job.WorkIndex], Job.FieldIndex + 1);
-                    LogData.Add("ALARM", 10, alarm);
+                    LogData.Add("ALARM", (int)Alarm.WaterOut, alarm);
                     Context.NetProxy.UploadLog(alarm);
                 }
             }

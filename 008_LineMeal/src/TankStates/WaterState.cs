@@ -191,7 +191,7 @@ namespace LineMeal.TankStates
                         Job.IsWaterAlarm = true;
                         Job.Suspend();
                         var str = string.Format("罐[{0}]加回水报警", Context.TankList[Job.TankIndex].No);
-                        LineData.LogData.Add("ALARM", 1, str);
+                        LineData.LogData.Add("ALARM", (int)Alarm.Water, str);
                         Context.NetProxy.UploadLog(str);
                     }
                 }
@@ -226,7 +226,7 @@ namespace LineMeal.TankStates
                         Job.IsWaterAlarm = true;
                         Job.Suspend();
                         var str = string.Format("罐[{0}]加热水报警", Context.TankList[Job.TankIndex].No);
-                        LineData.LogData.Add("ALARM", 1, str);
+                        LineData.LogData.Add("ALARM", (int)Alarm.Water, str);
                         Context.NetProxy.UploadLog(str);
                     }
                 }
@@ -285,7 +285,7 @@ namespace LineMeal.TankStates
                     Job.IsWaterAlarm = true;
                     Job.Suspend();
                     var str = string.Format("罐[{0}]加清水报警", Context.TankList[Job.TankIndex].No);
-                    LineData.LogData.Add("ALARM", 1, str);
+                    LineData.LogData.Add("ALARM", (int)Alarm.Water, str);
                     Context.NetProxy.UploadLog(str);
                 }
             }
