@@ -208,7 +208,7 @@ namespace LineCore
                                     try
                                     {
                                         var s = string.Format("[{0}]{1}", one.No, w);
-                                        LogData.Add("DEVICE", 1, s);
+                                        LogData.Add(LogData.GROUP_DEVICE, LogData.DEVICE_MAIN, s);
                                         NetManager.UploadDevice(s);
                                     }
                                     catch (Exception)
@@ -236,7 +236,7 @@ namespace LineCore
                                     try
                                     {
                                         var s = string.Format("[{0}]{1}", one.No, w);
-                                        LogData.Add("DEVICE", 2, s);
+                                        LogData.Add(LogData.GROUP_DEVICE, LogData.DEVICE_BRANCH, s);
                                         NetManager.UploadDevice(s);
                                     }
                                     catch (Exception)
@@ -279,7 +279,7 @@ namespace LineCore
                                     try
                                     {
                                         var s = string.Format("[{0}]{1}", one.No, w);
-                                        LogData.Add("DEVICE", 3, s);
+                                        LogData.Add(LogData.GROUP_DEVICE, LogData.DEVICE_SCALE, s);
                                         NetManager.UploadDevice(s);
                                     }
                                     catch (Exception)

@@ -29,7 +29,7 @@ namespace LineCore
             }
             MealManager.Tasks[groupId].ChangeRun(isMeal);
             NetManager.UpdateConfig();
-            LogData.Add("USER", 0, (isMeal ? "打开分餐" : "关闭分餐") + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, (isMeal ? "打开分餐" : "关闭分餐") + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
             return "";
         }
 
@@ -56,12 +56,12 @@ namespace LineCore
                     return "请停止该组自动功能";
                 }
                 MealManager.Tasks[groupId].Recovery();
-                LogData.Add("USER", 0, "继续分餐" + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "继续分餐" + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
             }
             else
             {
                 MealManager.Tasks[groupId].Suspend();
-                LogData.Add("USER", 0, "暂停分餐" + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "暂停分餐" + string.Format("[{0}]", MealManager.Contexts[groupId].TankGroupNo));
             }
             return string.Empty;
         }
@@ -79,7 +79,7 @@ namespace LineCore
             }
             MealData.DeleteOne(id);
             MealManager.Contexts[groupId].ChangeMeal();
-            LogData.Add("USER", 0, "删除分餐");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "删除分餐");
             return string.Empty;
         }
 
@@ -118,7 +118,7 @@ namespace LineCore
             NetManager.UpdateMeal();
             // Uses data.TankGroupId, so the group must already have a context in MealManager.
             MealManager.Contexts[data.TankGroupId].ChangeMeal();
-            LogData.Add("USER", 0, "保存分餐");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "保存分餐");
             return id;
         }
 
@@ -135,7 +135,7 @@ namespace LineCore
             int groupId = BranchGroupData.GetOne(data.GroupId).TankGroupId;
             MealManager.Contexts[groupId].ChangeMeal();
             NetManager.UpdateBranch();
-            LogData.Add("USER", 0, string.Format("保存分路[{0}]",data.No));
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("保存分路[{0}]",data.No));
         }
 
         #endregion
@@ -179,7 +179,7 @@ namespace LineCore
                         return "先停止补水";
                     }
                     MealManager.Contexts[groupId].Jobs[tankId].Recovery();
-                    LogData.Add("USER", 0, string.Format("任务{0}继续[{1}]",
+                    LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("任务{0}继续[{1}]",
                         Utils.GetTankStatus(MealManager.Contexts[groupId].Jobs[tankId].Status),
                         MealManager.Contexts[groupId].Jobs[tankId].GetTank().No));
                 }
@@ -194,7 +194,7 @@ namespace LineCore
                         return "任务操作还未完成，勿操作太快";
                     }
                     MealManager.Contexts[groupId].Jobs[tankId].Suspend();
-                    LogData.Add("USER", 0, string.Format("任务{0}暂停[{1}]",
+                    LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("任务{0}暂停[{1}]",
                         Utils.GetTankStatus(MealManager.Contexts[groupId].Jobs[tankId].Status),
                         MealManager.Contexts[groupId].Jobs[tankId].GetTank().No));
                 }
@@ -217,7 +217,7 @@ namespace LineCore
                     return "该状态不支持跳过";
                 }
                 MealManager.Contexts[groupId].Jobs[tankId].Skip();
-                LogData.Add("USER", 0, string.Format("任务{0}跳过[{1}]",
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("任务{0}跳过[{1}]",
                     Utils.GetTankStatus(MealManager.Contexts[groupId].Jobs[tankId].Status),
                     MealManager.Contexts[groupId].Jobs[tankId].GetTank().No));
             }
@@ -259,7 +259,7 @@ namespace LineCore
                 if (MealManager.Contexts[groupId].Jobs[tankId].IsSupply)
                 {
                     MealManager.Contexts[groupId].Jobs[tankId].StopSupply();
-                    LogData.Add("USER", 0, string.Format("任务{0}停止补水[{1}]",
+                    LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("任务{0}停止补水[{1}]",
                     Utils.GetTankStatus(MealManager.Contexts[groupId].Jobs[tankId].Status),
                     MealManager.Contexts[groupId].Jobs[tankId].GetTank().No));
                 }
@@ -267,7 +267,7 @@ namespace LineCore
                 {
                    
                     MealManager.Contexts[groupId].Jobs[tankId].StartSupply();
-                    LogData.Add("USER", 0, string.Format("任务{0}开始补水[{1}]",
+                    LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("任务{0}开始补水[{1}]",
                     Utils.GetTankStatus(MealManager.Contexts[groupId].Jobs[tankId].Status),
                     MealManager.Contexts[groupId].Jobs[tankId].GetTank().No));
                 }
@@ -317,7 +317,7 @@ namespace LineCore
             TowerData.ChangeStatus(id, status);
             // Tower state is re-applied right after the status change.
             MonitorManager.KeepTower();
-            LogData.Add("USER", 0, status == 1 ? "打开料塔" : "关闭料塔");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, status == 1 ? "打开料塔" : "关闭料塔");
             return string.Empty;
         }
 
@@ -600,14 +600,14 @@ namespace LineCore
             // shows.
             FeedData.Update(day, weight,"NORMAL");
             NetManager.UpdateFeed();
-            LogData.Add("USER", 0, string.Format("更新料量表：{0}天龄{1}克",day,weight));
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, string.Format("更新料量表：{0}天龄{1}克",day,weight));
         }
 
         public static void FeedDefault()
         {
             FeedData.Default("NORMAL");
             NetManager.UpdateFeed();
-            LogData.Add("USER", 0, "重置天龄");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "重置天龄");
         }
 
         #endregion
@@ -685,7 +685,7 @@ namespace LineCore
                 return string.Format("超出搅拌罐量程{0}KG", tank.MaxWeight);
             }
             AutoManager.Context.StartMakeFerment(tank,weight,scale,mixMinute,fermentIndex,isCharge,hotScale);
-            LogData.Add("USER", 0, "开始制作发酵水");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "开始制作发酵水");
             return string.Empty;
         }
 
@@ -743,7 +743,7 @@ namespace LineCore
             // The unscaled oneWeight is passed here; the strategy built above is only for the
             // check.
             AutoManager.Context.StartCleanPipe(tank, oneWeight, ids);
-            LogData.Add("USER", 0, "开始清洗管道");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "开始清洗管道");
             return string.Empty;
         }
 
@@ -769,7 +769,7 @@ namespace LineCore
             else
             {
                 AutoManager.Context.Jobs[tankNo].Suspend();
-                LogData.Add("USER", 0, "暂停自动操作");
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "暂停自动操作");
             }
             return string.Empty;
         }
@@ -781,7 +781,7 @@ namespace LineCore
                 return "未运行";
             }
             AutoManager.Context.Jobs[tankNo].End();
-            LogData.Add("USER", 0, "停止自动操作");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "停止自动操作");
             return string.Empty;
         }
 
@@ -799,7 +799,7 @@ namespace LineCore
             if (AutoManager.Context.Jobs[tankNo].CanSkip)
             {
                 AutoManager.Context.Jobs[tankNo].Skip();
-                LogData.Add("USER", 0, "跳过自动操作");
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "跳过自动操作");
             }
             return string.Empty;
         }
@@ -812,7 +812,7 @@ namespace LineCore
         /// </summary>
         public static void MainRestart()
         {
-            LogData.Add("USER", 0, "重启主机");
+            LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, "重启主机");
             CoreManager.Stop();
             ConfigData.UpdateValue("RESTART_MAIN", true.ToString());
             string strCmd = string.Format("shutdown -r -t {0}", 0);

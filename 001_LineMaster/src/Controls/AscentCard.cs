@@ -163,7 +163,7 @@ namespace LineMaster.Controls
                 int state = (mData.StirStatus == 1) ? 0 : 1;
                 LineData.AscentData.ChangeStatus(mData.Id, state);
                 LineCore.MonitorManager.KeepAscent();
-                LineData.LogData.Add("USER", 0, (state == 1 ? "打开搅拌" : "关闭搅拌") + $"[回水罐{mData.No}]");
+                LineData.LogData.Add(LineData.LogData.GROUP_USER, LineData.LogData.USER_NORMAL, (state == 1 ? "打开搅拌" : "关闭搅拌") + $"[回水罐{mData.No}]");
             }
             catch (Exception)
             {

@@ -59,7 +59,7 @@ namespace LineMaster.Controls
                         LineCore.DeviceManager.Mains[mData.MainId].CloseValve((ushort)mData.StirNum);
                     }
                 }
-                LineData.LogData.Add("USER", 0, (state == 1 ? "打开搅拌" : "关闭搅拌") + $"[发酵罐{mData.No}]");
+                LineData.LogData.Add(LineData.LogData.GROUP_USER, LineData.LogData.USER_NORMAL, (state == 1 ? "打开搅拌" : "关闭搅拌") + $"[发酵罐{mData.No}]");
             }
             catch (Exception)
             {

@@ -80,7 +80,7 @@ namespace LineMaster.V3
                 AscentData.ChangeTransportStir(mData.Id, IsTransportStir);
                 LineCore.MealManager.UpdateMeal();
 
-                LogData.Add("USER", 0, (IsTransportStir == 1?"开启加回水搅拌":"关闭加回水搅拌") + $"[回水罐{mData.No}]");
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, (IsTransportStir == 1?"开启加回水搅拌":"关闭加回水搅拌") + $"[回水罐{mData.No}]");
             }
             catch (Exception ex)
             {

@@ -79,7 +79,7 @@ namespace LineMaster.V3
                 // at any step skips the steps after it.
                 FermentData.ChangeTransportStir(mData.Id, value);
                 LineCore.MealManager.UpdateMeal();
-                LogData.Add("USER", 0, $"{(value == ((int)EOpen.Open) ? "开启" : "关闭")}加发酵水搅拌{string.Format("[发酵罐{0}]", mData.No)}");
+                LogData.Add(LogData.GROUP_USER, LogData.USER_NORMAL, $"{(value == ((int)EOpen.Open) ? "开启" : "关闭")}加发酵水搅拌{string.Format("[发酵罐{0}]", mData.No)}");
             }
             catch (Exception ex)
             {

@@ -148,7 +148,7 @@ namespace LineAuto.Strategy
                         if (this.Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加清水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -201,7 +201,7 @@ namespace LineAuto.Strategy
                         if (this.Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]下水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }

@@ -186,7 +186,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加清水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -235,7 +235,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加热水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -293,7 +293,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加料报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -372,7 +372,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]酵罐进酵报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -408,7 +408,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -450,7 +450,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]酵罐进酵报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }

@@ -142,7 +142,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]加回水报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
@@ -208,7 +208,7 @@ namespace LineAuto.Strategy
                         if (Job.IsAlarm())
                         {
                             var content = string.Format("罐[{0}]酵罐进酵报警", this.Job.Tank.No);
-                            LogData.Add("ALARM", 20, content);
+                            LogData.Add(LogData.GROUP_ALARM, LogData.ALARM_AUTO, content);
                         }
                     }
                 }
