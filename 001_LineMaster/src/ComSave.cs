@@ -88,7 +88,7 @@ namespace LineMaster
 
             // Brand is kept only for types 2 and 3, the only ones that show a brand list. Other
             // types store 0.
-            if (mData.ComType == 2 || mData.ComType == 3)
+            if (mData.ComType == ComData.TYPE_INVERTER || mData.ComType == ComData.TYPE_SCALE)
             {
                 mData.DeviceBrand = vDeviceBrand.SelectedIndex;
             }

@@ -197,7 +197,7 @@ namespace LineCore
                         foreach (var one in com_list)
                         {
                             mCom.Add(one.Id, one);
-                            if (one.ComType == 0)
+                            if (one.ComType == ComData.TYPE_MAIN)
                             {
                                 mMains.Add(one.Id, new Tank());
                                 // Errors are logged with the port number prefixed, as
@@ -219,7 +219,7 @@ namespace LineCore
                                 // ComStyle 0 is a serial port opened by name. Any other value uses
                                 // the IP and port.
                                 mMains[one.Id].ComStyle = one.ComStyle;
-                                if (one.ComStyle == 0)
+                                if (one.ComStyle == ComData.STYLE_SERIAL)
                                 {
                                     mMains[one.Id].Open(one.Com);
                                 }
@@ -228,7 +228,7 @@ namespace LineCore
                                     mMains[one.Id].SetNet(one.Ip, one.Port);
                                 }
                             }
-                            else if (one.ComType == 1)
+                            else if (one.ComType == ComData.TYPE_BRANCH)
                             {
                                 mBoards.Add(one.Id, new Board());
                                 mBoards[one.Id].ErrorLog += (w) =>
@@ -249,7 +249,7 @@ namespace LineCore
                                 {
                                     mBoards[one.Id].SetBaudRate(one.BaudRate);
                                 }
-                                if (one.ComStyle == 0)
+                                if (one.ComStyle == ComData.STYLE_SERIAL)
                                 {
                                     mBoards[one.Id].Open(one.Com);
                                 }
@@ -258,15 +258,15 @@ namespace LineCore
                                     mBoards[one.Id].SetNet(one.Ip, one.Port);
                                 }
                             }
-                            else if (one.ComType == 3)
+                            else if (one.ComType == ComData.TYPE_SCALE)
                             {
                                 // An unknown DeviceBrand adds no scale, and that entry is skipped.
                                 // The same holds for inverters.
-                                if (one.DeviceBrand == 0)
+                                if (one.DeviceBrand == ComData.SCALE_KL)
                                 {
                                     mScales.Add(one.Id, new Xk2());
                                 }
-                                else if (one.DeviceBrand == 1)
+                                else if (one.DeviceBrand == ComData.SCALE_TLD)
                                 {
                                     mScales.Add(one.Id, new Ind2());
                                 }
@@ -288,7 +288,7 @@ namespace LineCore
                                     }
                                 };
                                 mScales[one.Id].ComStyle = one.ComStyle;
-                                if (one.ComStyle == 0)
+                                if (one.ComStyle == ComData.STYLE_SERIAL)
                                 {
                                     mScales[one.Id].Open(one.Com);
                                 }
@@ -297,13 +297,13 @@ namespace LineCore
                                     mScales[one.Id].SetNet(one.Ip, one.Port);
                                 }
                             }
-                            else if (one.ComType == 2)
+                            else if (one.ComType == ComData.TYPE_INVERTER)
                             {
-                                if (one.DeviceBrand == 0)
+                                if (one.DeviceBrand == ComData.INVERTER_SMS)
                                 {
                                     mInverters.Add(one.Id, new V20());
                                 }
-                                else if (one.DeviceBrand == 1)
+                                else if (one.DeviceBrand == ComData.INVERTER_DFS)
                                 {
                                     mInverters.Add(one.Id, new Vlt());
                                 }
@@ -312,7 +312,7 @@ namespace LineCore
                                     continue;
                                 }
                                 mInverters[one.Id].ComStyle = one.ComStyle;
-                                if (one.ComStyle == 0)
+                                if (one.ComStyle == ComData.STYLE_SERIAL)
                                 {
                                     mInverters[one.Id].Open(one.Com);
                                 }
@@ -321,11 +321,11 @@ namespace LineCore
                                     mInverters[one.Id].SetNet(one.Ip, one.Port);
                                 }
                             }
-                            else if (one.ComType == 4)
+                            else if (one.ComType == ComData.TYPE_SIGNAL)
                             {
                                 mSignals.Add(one.Id, new MultiCl());
                                 mSignals[one.Id].ComStyle = one.ComStyle;
-                                if (one.ComStyle == 0)
+                                if (one.ComStyle == ComData.STYLE_SERIAL)
                                 {
                                     mSignals[one.Id].Open(one.Com);
                                 }
@@ -348,7 +348,7 @@ namespace LineCore
                     //检查错误
                     foreach (var one in mMains)
                     {
-                        if(one.Value.ComStyle == 0)
+                        if(one.Value.ComStyle == ComData.STYLE_SERIAL)
                         {
                             if (!one.Value.CanWork)
                             {
@@ -365,7 +365,7 @@ namespace LineCore
                     }
                     foreach (var one in mBoards)
                     {
-                        if (one.Value.ComStyle == 0)
+                        if (one.Value.ComStyle == ComData.STYLE_SERIAL)
                         {
                             if (!one.Value.CanWork)
                             {
@@ -379,7 +379,7 @@ namespace LineCore
                     }
                     foreach (var one in mScales)
                     {
-                        if (one.Value.ComStyle == 0)
+                        if (one.Value.ComStyle == ComData.STYLE_SERIAL)
                         {
                             if (!one.Value.CanWork)
                             {
@@ -393,7 +393,7 @@ namespace LineCore
                     }
                     foreach (var one in mInverters)
                     {
-                        if (one.Value.ComStyle == 0)
+                        if (one.Value.ComStyle == ComData.STYLE_SERIAL)
                         {
                             if (!one.Value.CanWork)
                             {
@@ -407,7 +407,7 @@ namespace LineCore
                     }
                     foreach (var one in mSignals)
                     {
-                        if (one.Value.ComStyle == 0)
+                        if (one.Value.ComStyle == ComData.STYLE_SERIAL)
                         {
                             if (!one.Value.CanWork)
                             {

@@ -207,23 +207,23 @@ namespace LineMaster.V3
                             var y = DeviceManager.Mains[x.Id];
                             e.Value = $"{y.Error??"连接正常"},连接错误：{y.ConnectError},响应超时：{y.TimeoutError},超时修复：{y.TimeoutRepaire},操作失败：{y.FailCount}";
                         }
-                        else if (x.ComType == 1)
+                        else if (x.ComType == ComData.TYPE_BRANCH)
                         {
                             var y = DeviceManager.Boards[x.Id];
                             e.Value = $"{y.Error ?? "连接正常"},连接错误：{y.ConnectError},响应超时：{y.TimeoutError},超时修复：{y.TimeoutRepaire},操作失败：{y.FailCount}";
                         }
 
-                        else if (x.ComType == 2)
+                        else if (x.ComType == ComData.TYPE_INVERTER)
                         {
                             var y = DeviceManager.Inverters[x.Id];
                             e.Value = $"{y.Error ?? "连接正常"},连接错误：{y.ConnectError},响应超时：{y.TimeoutError},超时修复：{y.TimeoutRepaire}";
                         }
-                        else if (x.ComType == 3)
+                        else if (x.ComType == ComData.TYPE_SCALE)
                         {
                             var y = DeviceManager.Scales[x.Id];
                             e.Value = $"{y.Error ?? "连接正常"},连接错误：{y.ConnectError},响应超时：{y.TimeoutCount}";
                         }
-                        else if (x.ComType == 4)
+                        else if (x.ComType == ComData.TYPE_SIGNAL)
                         {
                             var y = DeviceManager.Signals[x.Id];
                             e.Value = $"{y.Error ?? "连接正常"},连接错误：{y.ConnectError}";
@@ -291,25 +291,25 @@ namespace LineMaster.V3
                     frm.SetData(x);
                     frm.ShowDialog();
                 }
-                else if (x.ComType == 1)
+                else if (x.ComType == ComData.TYPE_BRANCH)
                 {
                     DeviceBoard frm = new DeviceBoard();
                     frm.SetData(x);
                     frm.ShowDialog();
                 }
-                else if (x.ComType == 3)
+                else if (x.ComType == ComData.TYPE_SCALE)
                 {
                     DeviceScale frm = new DeviceScale();
                     frm.SetData(x);
                     frm.ShowDialog();
                 }
-                else if (x.ComType == 4)
+                else if (x.ComType == ComData.TYPE_SIGNAL)
                 {
                     DeviceSignal frm = new DeviceSignal();
                     frm.SetData(x);
                     frm.ShowDialog();
                 }
-                else if (x.ComType == 2)
+                else if (x.ComType == ComData.TYPE_INVERTER)
                 {
                     DeviceInterver frm = new DeviceInterver();
                     frm.SetData(x);
