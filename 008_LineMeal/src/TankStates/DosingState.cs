@@ -70,7 +70,7 @@ namespace LineMeal.TankStates
                     //目标重量
                     Job.NextWeight = Job.GetPlan().WaterWeight - Job.GetPlan().ChargeCleanWeight + Job.GetPotWeight();
                     //飞量预计称重变化量
-                    Job.FlyWeight = Job.GetTank().Dosing.Fly * STATE_DELAY;
+                    Job.FlyWeight = Job.GetTank().Dosing.Fly * 1000.0;
                     Job.OptGroup = LineData.OptGroup.Dosing.Code;
                     Job.OptType = 0;
 

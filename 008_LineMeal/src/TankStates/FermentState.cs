@@ -82,9 +82,9 @@ namespace LineMeal.TankStates
                         // parts, plus the pot weight; e.g. water 500000, dosing 50000, clean
                         // 20000, pot 30000 gives 460000.
                         Job.NextWeight = Job.GetPlan().WaterWeight - Job.GetPlan().DosingWeight - Job.GetPlan().ChargeCleanWeight + Job.GetPotWeight();
-                        // Fly weight scales the tank's fly value by STATE_DELAY to allow for flow
-                        // that continues after the stop.
-                        Job.FlyWeight = Job.GetTank().Ferment.Fly*STATE_DELAY;
+                        // Fly weight is the ferment tank's fly value, kilograms in grams, to allow
+                        // for flow that continues after the stop.
+                        Job.FlyWeight = Job.GetTank().Ferment.Fly*1000.0;
                         Job.OptGroup = OptGroup.Ferment.Code;
                         Job.OptType = 0;
                         Job.Speed = Context.TankList[Job.TankIndex].Ferment.Speed;
