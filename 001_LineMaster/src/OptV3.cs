@@ -314,7 +314,7 @@ namespace LineMaster
         private void vO_Changed(object sender, EventArgs e)
         {
             // This is stored under the same "OP-" key that is read when a group is selected.
-            int v = vO.IsChecked?1:0;
+            int v = vO.IsChecked ? ConfigData.OP_HAS : ConfigData.OP_NONE;
             ConfigData.UpdateValue("OP-"+ mGroupCode, v);
         }
 

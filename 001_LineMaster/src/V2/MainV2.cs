@@ -212,9 +212,9 @@ namespace LineMaster.V2
             try
             {
                 mRomote++;
-                // Because the test is "> 5" and not ">= REMOTE_NUM", the tool starts on the sixth
+                // Because the test is "> REMOTE_NUM" and not ">=", the tool starts on the sixth
                 // logo tap, and the count then restarts at zero.
-                if (mRomote > 5)
+                if (mRomote > REMOTE_NUM)
                 {
                     mRomote = 0;
                     //暴力启动

@@ -294,7 +294,7 @@ namespace LineCore.MealProxy
             string flag = string.Format("{0:D2}{1:D2}", addr / 256, addr % 256) + (open ? "打开" : "关闭") + "阀门";
             // Sample kinds used here: 0 weight, 1 inverter speed, 4 main valve, 5 branch board
             // valve.
-            SampleData.Add(5, no, num, flag);
+            SampleData.Add(SampleData.FROM_BOARD, no, num, flag);
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace LineCore.MealProxy
         /// <param name="open">是否打开</param>
         private void main_Gather(int no, int num, bool open)
         {
-            SampleData.Add(4, no, num, (open ? "打开" : "关闭") + "阀门");
+            SampleData.Add(SampleData.FROM_MAIN, no, num, (open ? "打开" : "关闭") + "阀门");
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace LineCore.MealProxy
         /// <param name="speed">速度</param>
         private void inverter_Gather(int no, int speed)
         {
-            SampleData.Add(1, no, speed, "变频速度");
+            SampleData.Add(SampleData.FROM_VLT, no, speed, "变频速度");
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace LineCore.MealProxy
         /// <param name="weight">重量</param>
         private void scale_Gather(int no, double weight)
         {
-            SampleData.Add(0, no, weight, "重量数据");
+            SampleData.Add(SampleData.FROM_WEIGHT, no, weight, "重量数据");
         }
 
         /// <summary>

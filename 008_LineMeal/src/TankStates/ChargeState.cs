@@ -193,7 +193,7 @@ namespace LineMeal.TankStates
                     {
                         mSwtichTime = DateTime.Now;
                         // Imitation mode opens the tower at once after a fixed two-second pause.
-                        System.Threading.Thread.Sleep(2000);
+                        System.Threading.Thread.Sleep(MealContext.IMITATE_SECOND);
                     }
                     if (mSwtichTime < DateTime.Now)
                     {

@@ -59,7 +59,7 @@ namespace LineMeal.TankStates
                 }
                 else
                 {
-                    Job.NextTime = DateTime.Now.AddMilliseconds(2000);
+                    Job.NextTime = DateTime.Now.AddMilliseconds(MealContext.IMITATE_SECOND);
                 }
                 if (Job.GetTank().IsCreaming == 1)
                 {

@@ -35,7 +35,7 @@ namespace LineMeal.TankStates
                 }
                 else
                 {
-                    Job.NextTime = DateTime.Now.AddMilliseconds(2000);
+                    Job.NextTime = DateTime.Now.AddMilliseconds(MealContext.IMITATE_SECOND);
                 }
             }
             else
