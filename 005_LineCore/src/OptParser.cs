@@ -19,7 +19,7 @@ namespace LineCore
             // another thread at the same moment can see an empty or half-filled dictionary. Add
             // throws on a duplicate group code in OptGroup.Groups.
             mOpts.Clear();
-            // Mended: OptGroup.Groups (the editor list) leaves out groups the states run (CHARGE, PUSH,
+            // OptGroup.Groups (the editor list) leaves out groups the states run (CHARGE, PUSH,
             // DRAIN, DOSING, ...), so every OptGroup model is cached.
             foreach (var item in typeof(OptGroup).GetFields().Select(f => (OptGroup.Model)f.GetValue(null)).ToDictionary(m => m.Code, m => m.Code))
             {
