@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the cloud platform that 009_LineNet and 005_LineCore/src/NetManager.cs talk to.
+"""Stand-in for the cloud platform that LineNet and LineCore/src/NetManager.cs talk to.
 
 Xingo on 127.0.0.1:PORT (device.line.example:8699): frames [int32 LE body length][int32 LE msg id][protobuf];
 every request is answered with its own id and Res{1 Code} = 0 in one send.
