@@ -59,6 +59,7 @@ namespace LineMaster.Tests
                         Assert.Equal(toast, LastToast());
                     };
                     change("1111", "2468", "原密码错误");
+                    change("06251112", "", "请输入新密码");
                     change("06251112", "06251112", "密码相同");
                     change("06251112", "2468", "保存成功");
                     Assert.Equal("2468", ConfigData.GetOne("SETTING_PWD"));

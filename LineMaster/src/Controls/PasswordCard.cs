@@ -16,8 +16,8 @@ namespace LineMaster.Controls
 
         /// <summary>
         /// Stores vNew as the settings password only when vOld matches the stored value exactly
-        /// (case-sensitive) and vNew differs from it. Either failure shows a toast and writes
-        /// nothing.
+        /// (case-sensitive) and vNew is not empty and differs from it. Each failure shows a toast
+        /// and writes nothing.
         /// </summary>
         private void vUpdate_Click(object sender, EventArgs e)
         {
@@ -25,6 +25,11 @@ namespace LineMaster.Controls
             if (pwd != vOld.Text)
             {
                 Toast2.Show("原密码错误");
+                return;
+            }
+            if (string.IsNullOrEmpty(vNew.Text))
+            {
+                Toast2.Show("请输入新密码");
                 return;
             }
             // Compares against the stored value, which equals vOld at this point.
