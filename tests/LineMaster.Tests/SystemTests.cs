@@ -122,6 +122,19 @@ namespace LineMaster.Tests
                     Assert.Equal(new[] { "2026-01-05 08:10", "7", "4.32", "4.00" }, new[] { 0, 2, 3, 5 }.Select(i => row.GetCell(i).StringCellValue));
                     Assert.Equal("实际饲料量", sheet.GetRow(0).GetCell(5).StringCellValue);
                 }
+                // The file held open, as a spreadsheet program holds it: the export fails and says why.
+                using (File.Open(Path.Combine(dir, "meals.xlsx"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Run(() =>
+                    {
+                        var f = new Export();
+                        Show(f, () =>
+                        {
+                            PickFile(() => Click(Find<Button>(f, "vOut")), Path.Combine(dir, "meals.xlsx"));
+                            Assert.Contains("meals.xlsx", LastToast());
+                        });
+                    });
+                }
             }
             finally
             {

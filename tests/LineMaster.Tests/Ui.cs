@@ -168,7 +168,10 @@ namespace LineMaster.Tests
             Open<Form>(opener, f =>
             {
                 f.ActiveControl.Text = path;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+                var ok = f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+                // Saving over a file: the dialog asks first, and the answer is OK.
+                if (ok.Text == "Save" && File.Exists(path)) Open<Form>(ok.PerformClick, box => box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                else ok.PerformClick();
             });
         }
 

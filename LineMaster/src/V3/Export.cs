@@ -9,6 +9,7 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using LineCore;
+using LineUI;
 
 namespace LineMaster.V3
 {
@@ -32,7 +33,7 @@ namespace LineMaster.V3
 
         /// <summary>
         /// The file dialog opens before the export setting is read, and the form closes whether the
-        /// dialog was confirmed or cancelled.
+        /// dialog was confirmed or cancelled. A failed export shows its error and keeps the form open.
         /// </summary>
         private void vOut_Click(object sender, EventArgs e)
         {
@@ -64,8 +65,9 @@ namespace LineMaster.V3
                 }
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Toast2.Show(ex.Message);
             }
         }
         /// <summary>
