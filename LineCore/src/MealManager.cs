@@ -80,7 +80,7 @@ namespace LineCore
                 task.IsMeal = group.IsMeal ;
                 task.TankGroupId = group.Id;
                 Tasks.Add(group.Id, task);
-                // Recovery choices and the log hook apply only on the first build after start-up.
+                // Recovery choices apply only on the first build after start-up.
                 if (mIsInit)
                 {
                     if (!group.IsMeal)
@@ -97,14 +97,14 @@ namespace LineCore
                     {
                         context.ChangeMeal();
                     }
-                    context.Log += new Action<string>((string log) =>
-                    {
-                        if (IsOut)
-                        {
-                            Helpers.MealLog(log);
-                        }
-                    });
                 }
+                context.Log += new Action<string>((string log) =>
+                {
+                    if (IsOut)
+                    {
+                        Helpers.MealLog(log);
+                    }
+                });
             }
             ConfigData.UpdateValue("RESTART_MAIN", false.ToString());
             mIsInit = false;

@@ -212,6 +212,12 @@ namespace LineCore.Tests
             // The stand-in restarts nothing: the core is run again as after a reboot, its devices and meal tasks rebuilt.
             DeviceManager.ChangeCom();
             MealManager.Init();
+            // The rebuilt contexts still write the meal log when it is turned on.
+            string line = "rebuilt " + Guid.NewGuid();
+            MealManager.IsOut = true;
+            MealManager.Contexts[F.Group1].SendLog(line);
+            MealManager.IsOut = false;
+            Assert.Contains(line, File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "log_meal.txt"));
             F.Start();
         }
     }
