@@ -111,7 +111,7 @@ namespace LineDevice
             return getBcc(buf);
         }
 
-        //****************************下发指令长度为 0x0E 的命令帧*************//
+        //****************************下发指令长度为 0x15 的命令帧*************//
 
         public static byte[] GetCmd(int messageId,ushort addr, CmdType cmd, byte param,ushort value,CmdType cmd1,byte param1,ushort value1)
         {
@@ -121,11 +121,11 @@ namespace LineDevice
             byte[] addrOrValues = BitConverter.GetBytes(addr);
 
             // Two commands in one frame, each five bytes: type, parameter, 2-byte value, zero
-            // separator; byte 8 holds the command count. The length byte stays 0x0E whatever the
-            // real length.
+            // separator; byte 8 holds the command count. The length byte is the frame's length,
+            // 21 bytes, as 0x10 is in the one-command frame.
             byte[] buf = new byte[]{
                 START,
-                0x0E,
+                0x15,
                 messageIds[3],
                 messageIds[2],
                 messageIds[1],
@@ -150,7 +150,7 @@ namespace LineDevice
             return getBcc(buf);
         }
 
-        //****************************下发指令长度为 0x0E 的命令帧*************//
+        //****************************下发指令长度为 0x1A 的命令帧*************//
 
         public static byte[] GetCmd(int messageId, ushort addr, CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1
             , CmdType cmd2, byte param2, ushort value2)
@@ -165,7 +165,7 @@ namespace LineDevice
             // the two-command form.
             byte[] buf = new byte[]{
                 START,
-                0x0E,
+                0x1A,
                 messageIds[3],
                 messageIds[2],
                 messageIds[1],
@@ -195,7 +195,7 @@ namespace LineDevice
             return getBcc(buf);
         }
 
-        //****************************下发指令长度为 0x0E 的命令帧*************//
+        //****************************下发指令长度为 0x1F 的命令帧*************//
 
         public static byte[] GetCmd(int messageId, ushort addr, CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1
             , CmdType cmd2, byte param2, ushort value2, CmdType cmd3, byte param3, ushort value3)
@@ -211,7 +211,7 @@ namespace LineDevice
             // up to the checksum slot.
             byte[] buf = new byte[]{
                 START,
-                0x0E,
+                0x1F,
                 messageIds[3],
                 messageIds[2],
                 messageIds[1],

@@ -47,6 +47,9 @@ namespace LineDevice.Tests
             Assert.Equal("0", Valve(sim.Main, Tank.ADDR, 30));
             Assert.Equal(ValveParam.Close, t.Valves[12]);
             Assert.Equal(0, t.FailCount);
+            // A frame of several commands carries its own length, as the one-command frame does.
+            byte[] two = GetCmd(1, Tank.ADDR, CmdType.ControlValve, 1, 5, CmdType.ControlValve, 1, 6);
+            Assert.Equal(two.Length, two[1]);
         }
 
         [Fact]
